@@ -38,6 +38,20 @@ namespace AppHelper
             return dt;
         }
 
+        /// <summary>Runs a statement with its values as parameters and returns the rows it gives.</summary>
+        public DataTable ExecSql(string sql, Dictionary<string, object> pars)
+        {
+            DataTable dt = new DataTable();
+            using (SqliteConnection con = new SqliteConnection(_conStr))
+            using (SqliteDataAdapter da = new SqliteDataAdapter(sql, con))
+            {
+                foreach (KeyValuePair<string, object> p in pars)
+                    da.SelectCommand.Parameters.AddWithValue(p.Key, p.Value);
+                da.Fill(dt);
+            }
+            return dt;
+        }
+
         /// <summary>Runs each query on one connection; the DataSet holds one table per query, in order.</summary>
         public DataSet ExecSqlList(List<string> sqlList)
         {

@@ -181,7 +181,7 @@ namespace AppClient
         /// </summary>
         /// <param name="spk"></param>
         /// <returns></returns>
-        public static bool CheckSpkUsed(SpeakButton spk)
+        public static bool CheckSpkUsed(ChControl spk)
         {
             List<byte> sp = new List<byte>();
             sp.AddRange(new byte[] { 1, 2, 3, 4, 6, 7, 8 });

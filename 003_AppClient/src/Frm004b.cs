@@ -378,7 +378,7 @@ namespace AppClient
             }
             else if (mS == 3)
             {
-                String s = "ts_" + _currCh.SiteY + "_" + _currCh.Speaker + "_" + _currCh.SideX;
+                String tsName = "ts_" + _currCh.SiteY + "_" + _currCh.Speaker + "_" + _currCh.SideX;
                 // When the current channel is not the shared subwoofer (side 3), the left and
                 // right subwoofer items are blocked if a side-3 subwoofer exists. If two
                 // side-specific subwoofers exist, only the one this channel already holds stays
@@ -396,8 +396,8 @@ namespace AppClient
                         DataRow[] rows2 = dt.Select("site=3 and spk=8 and side<>3");
                         if (rows2.Length > 1)
                         {
-                            ts_3_8_1.Enabled = ts_3_8_1.Name == s ? true : false;
-                            ts_3_8_2.Enabled = ts_3_8_2.Name == s ? true : false;
+                            ts_3_8_1.Enabled = ts_3_8_1.Name == tsName ? true : false;
+                            ts_3_8_2.Enabled = ts_3_8_2.Name == tsName ? true : false;
                             ts_3_8_3.Enabled = false;
                         }
                         else if (rows2.Length > 0)

@@ -2,7 +2,7 @@ using AppControl;
 
 namespace AppClient
 {
-    partial class Frm004
+    partial class Frm004a
     {
         /// <summary>
         /// Holds components created by the designer that are disposed together with the form.
@@ -24,7 +24,7 @@ namespace AppClient
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Frm004));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Frm004a));
             this.myPanel1 = new AppControl.MyPanel();
             this.myPanel7 = new AppControl.MyPanel();
             this.myPanel2 = new AppControl.MyPanel();
@@ -115,7 +115,7 @@ namespace AppClient
             this.myPanel1.MouseWheelScroll = true;
             this.myPanel1.Name = "myPanel1";
             this.myPanel1.Padding = new System.Windows.Forms.Padding(0);
-            this.myPanel1.Size = new System.Drawing.Size(839, 230);
+            this.myPanel1.Size = new System.Drawing.Size(795, 229);
             this.myPanel1.TabIndex = 0;
             // 
             // myPanel7
@@ -134,6 +134,7 @@ namespace AppClient
             this.myPanel7.Padding = new System.Windows.Forms.Padding(0);
             this.myPanel7.Size = new System.Drawing.Size(147, 229);
             this.myPanel7.TabIndex = 1;
+            this.myPanel7.Visible = false;
             // 
             // myPanel2
             // 
@@ -1091,15 +1092,15 @@ namespace AppClient
             this.ts_3_8_2.Tag = "1";
             this.ts_3_8_2.Text = "右超低";
             // 
-            // Frm004
+            // Frm004a
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(39, 52, 68);
-            this.ClientSize = new System.Drawing.Size(839, 230);
+            this.ClientSize = new System.Drawing.Size(795, 229);
             this.Controls.Add(this.myPanel1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Name = "Frm004";
-            this.Text = "Frm004";
+            this.Name = "Frm004a";
+            this.Text = "Frm004a";
             this.myPanel1.ResumeLayout(false);
             this.myPanel7.ResumeLayout(false);
             this.myPanel2.ResumeLayout(false);

@@ -9,7 +9,7 @@ using DevOperate;
 
 namespace AppClient
 {
-    public partial class Frm004 : BaseForm, IForm, ILangForm, IChnForm
+    public partial class Frm004a : BaseForm, IForm, ILangForm, IChnForm
     {
         /// <summary>
         /// Starts locked: btn_RestOut refuses to open its dialog and every LevelBar keeps
@@ -21,7 +21,7 @@ namespace AppClient
         /// Wires every LevelBar in pnl_Level to shared handlers, so a new output bar only needs to
         /// be placed in that panel to get level, mute, phase, channel, menu and filter behaviour.
         /// </summary>
-        public Frm004()
+        public Frm004a()
         {
             InitializeComponent();
 
@@ -79,8 +79,8 @@ namespace AppClient
         /// </summary>
         public bool Lock
         {
-            get { return _lock; }
-            set { _lock = value; }
+            get { return (AppCommon.OpenForm["Frm004"] as Frm004).Lock; }
+            set { (AppCommon.OpenForm["Frm004"] as Frm004).Lock = value; }
         }
 
         private LevelBar _currCh = null;
@@ -238,7 +238,7 @@ namespace AppClient
         /// <summary>
         /// 设置选中输出联调状态
         /// </summary>
-        private void SetLink()
+        public void SetLink()
         {
             DevMess CurDM = CSysMess.CurDevRow["mess"] as DevMess;
 
@@ -355,7 +355,7 @@ namespace AppClient
                 }
                 if (_chn == l.ChannelName)
                 {
-                    f.SetFilterList(_filterList, l.ChannelName, l.FilterColor);
+                    f.SetFilterList(_filterList, l.ChannelName);
                 }
             }
         }
@@ -390,7 +390,7 @@ namespace AppClient
 
             //调用滤波器绘图事件
             Frm005 f = AppCommon.OpenForm["Frm005"] as Frm005;
-            f.SetFilterList(_filterList, l.Name, l.FilterColor);
+            f.SetFilterList(_filterList, l.Name);
         }
 
         /// <summary>
@@ -686,7 +686,7 @@ namespace AppClient
             }
 
             Frm005 f5 = AppCommon.OpenForm["Frm005"] as Frm005;
-            f5.SetFilterList(_filterList, _chn, c);
+            f5.SetFilterList(_filterList, _chn);
         }
 
         private void btn_RestOut_Click(object sender, EventArgs e)
