@@ -3,5 +3,5 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build DspClient.sln -nologo -v q
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
-  tests/AppClient.Tests/bin/Debug/net48/AppClient.Tests.dll -noshadow
+cd tests/AppClient.Tests/bin/Debug/net48
+MONO_IOMAP=all xvfb-run -a mono xunit.console.exe AppClient.Tests.dll -noshadow -parallel none
