@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
+using System.Collections.Generic;
 using AppHelper;
 
 namespace AppClient
@@ -23,8 +24,8 @@ namespace AppClient
         }
 
         /// <summary>
-        /// Accepts only when a sysuser row matches both the encrypted fixed user id and the
-        /// encrypted input.
+        /// Accepts only when a sysuser row matches both the encrypted fixed user id (or the admin's)
+        /// and the encrypted input.
         /// </summary>
         private void btn_Ok_Click(object sender, EventArgs e)
         {
@@ -40,7 +41,12 @@ namespace AppClient
             string safeId = id == null ? id : id.Replace("'", "''");
             string safePw = pw == null ? pw : pw.Replace("'", "''");
             DataTable dt = DevOperate.CSysMess.DB.ExecSql("select * from sysuser where userid='" + safeId + "' and pw='" + safePw + "'");
-            if (dt.Rows.Count == 0)
+            // The admin user (999) gets in too, with the maintenance menu of InitilSystemSet.
+            Dictionary<string, object> pars = new Dictionary<string, object>();
+            pars.Add("@id", KeyCryp.Encrypto("999"));
+            pars.Add("@pw", pw);
+            DevOperate.CSysMess.IsAdmin = DevOperate.CSysMess.DB.ExecSql("select * from sysuser where userid=@id and pw=@pw", pars).Rows.Count > 0;
+            if (dt.Rows.Count == 0 && !DevOperate.CSysMess.IsAdmin)
             {
                 AppCommon.ShowTips("M0054");
                 return;

@@ -32,6 +32,9 @@ namespace AppClient.Tests
 
         public static string Key { get { return CSysMess.CurDevRow["guid"].ToString(); } }
 
+        /// <summary>The device stand-in is left absent (DSP_ABSENT=1): App and Main then only wait for their forms.</summary>
+        public static readonly bool Absent = Environment.GetEnvironmentVariable("DSP_ABSENT") == "1";
+
         /// <summary>The front panel, online with the device's parameters read.</summary>
         public static FrmApp App
         {
@@ -48,8 +51,8 @@ namespace AppClient.Tests
                     _ui.SetApartmentState(ApartmentState.STA);
                     _ui.IsBackground = true;
                     _ui.Start();
-                    Assert.True(WaitFor(() => (_app = Open<FrmApp>()) != null && _app.IsHandleCreated
-                        && Mess.Online && !Get<bool>(_app, "_isRead"), 30000), "FrmApp did not come online");
+                    Assert.True(WaitFor(() => Settled(() => (_app = Open<FrmApp>()) != null && _app.IsHandleCreated
+                        && (Absent || Mess.Online && !Get<bool>(_app, "_isRead"))), 30000), "FrmApp did not come online");
                 }
                 return _app;
             }
@@ -71,8 +74,9 @@ namespace AppClient.Tests
                         Get<TextBox>(pw, "txt_Pw").Text = FactoryPassword;
                         Call(pw, "btn_Ok_Click", pw, EventArgs.Empty);
                     });
-                    Assert.True(WaitFor(() => (_main = Open<FrmMain>()) != null && _main.Visible
-                        && Mess.Online && !Get<bool>(_main, "_isRead"), 30000), "FrmMain did not come online");
+                    // FrmMain shows its connect button selected only once it found the device itself.
+                    Assert.True(WaitFor(() => Settled(() => (_main = Open<FrmMain>()) != null && _main.Visible
+                        && (Absent || Get<SelectButton>(_main, "btn_Connect").Selected && Mess.Online && !Get<bool>(_main, "_isRead"))), 30000), "FrmMain did not come online");
                 }
                 return _main;
             }
@@ -106,24 +110,36 @@ namespace AppClient.Tests
             return Application.OpenForms.OfType<T>().FirstOrDefault();
         }
 
-        /// <summary>The text a modal FrmMessBox shows, after closing it with its default button; null when none opened.</summary>
-        public static string CloseMessage(int ms = 5000)
+        /// <summary>
+        /// The text a modal FrmMessBox shows, after closing it with answer (OK: the default button; Yes for a question);
+        /// null when none opened. The box is closed on its own thread (a timer may have opened it).
+        /// </summary>
+        public static string CloseMessage(int ms = 5000, DialogResult answer = DialogResult.OK)
         {
             FrmMessBox box = null;
-            if (!WaitFor(() => (box = Open<FrmMessBox>()) != null && box.Visible, ms)) return null;
+            if (!WaitFor(() => (box = Open<FrmMessBox>()) != null && box.Visible, ms))
+                return null;
             string text = null;
-            Ui(() =>
+            box.Invoke((Action)(() =>
             {
                 text = string.Join(" ", box.Controls.Cast<Control>().SelectMany(Texts));
-                box.DialogResult = DialogResult.OK;
+                box.DialogResult = answer;
                 box.Close();
-            });
+            }));
             return text;
         }
 
         static System.Collections.Generic.IEnumerable<string> Texts(Control c)
         {
             return new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(Texts));
+        }
+
+        /// <summary>done holds now and still 200 ms later (a form marks the device online just before its read starts).</summary>
+        public static bool Settled(Func<bool> done)
+        {
+            if (!done()) return false;
+            Thread.Sleep(200);
+            return done();
         }
 
         public static bool WaitFor(Func<bool> done, int ms = 10000)
@@ -153,10 +169,36 @@ namespace AppClient.Tests
             Drain();
         }
 
+        /// <summary>Types a path into the open (Mono) file dialog and presses its Open/Save button.</summary>
+        public static void ChooseFile(string path)
+        {
+            Form d = null;
+            Assert.True(WaitFor(() => (d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible
+                && f.GetType().DeclaringType == typeof(CommonDialog))) != null), "no file dialog");
+            Ui(() =>
+            {
+                FileDialog fd = Get<FileDialog>(d, "owner");
+                Get<ComboBox>(fd, "fileNameComboBox").Text = path;
+                Get<Button>(fd, "openSaveButton").PerformClick();
+            });
+        }
+
+        /// <summary>The name the device holds for a preset slot, read into the current DevMess.</summary>
+        public static string PresetName(uint no)
+        {
+            Drain();
+            Mess.ArchiveNames[no] = null;
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, new ProPresetSave { PresetNo = no, PresetName = new byte[1] }, (ushort)FunCodes_Pro.PreName, false);
+            Drain();
+            return Mess.ArchiveNames[no];
+        }
+
         public static object Call(object o, string method, params object[] args)
         {
-            MethodInfo m = o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
-                .First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            MethodInfo m = null;
+            for (Type t = o.GetType(); m == null; t = t.BaseType)
+                m = t.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
             try { return m.Invoke(m.IsStatic ? null : o, args); }
             catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
