@@ -10,7 +10,7 @@ INSERT INTO SysLang (langid, frm, cname, ctext, tptext, texttype) VALUES
 ('L002', 'Frm008', 'Frm008', 'Advanced', '', 0),
 ('L001', 'Frm008', 'lbl_Title', '输出限幅阈值', '', 0),
 ('L002', 'Frm008', 'lbl_Title', 'Output limiter threshold', '', 0),
-('L001', 'Frm008', 'chk_Bypass', '旁通', '', 0),
+('L001', 'Frm008', 'chk_Bypass', '旁路', '', 0),
 ('L002', 'Frm008', 'chk_Bypass', 'Bypass', '', 0),
 ('L001', 'Frm008', 'btn_Close', '关闭', '', 0),
 ('L002', 'Frm008', 'btn_Close', 'Close', '', 0),

@@ -24,6 +24,9 @@ namespace AppClient
         public Frm004a()
         {
             InitializeComponent();
+            // The hidden copies of Frm004's buttons leave the control tree, so SetText's Find
+            // reaches Frm004's own.
+            myPanel1.Controls.Remove(myPanel7);
 
             LevelBar level;
            

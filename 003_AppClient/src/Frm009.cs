@@ -111,7 +111,7 @@ namespace AppClient
             DevArchive archive = AppCommon.BuildArchive(CSysMess.CurDevRow);
             AMess.Aarhive[No] = archive;
             AMess.ArchiveNames[No] = txt_Save.Text;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, pre, (ushort)ProtocolNum.TaskPresetSave);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, pre, (ushort)ProtocolNum.TaskPresetSave, false);
             // Flag is set before InitilCob so the load list shows the new name straight away.
             AMess.PresetFlag[No] = 1;
             InitilCob();

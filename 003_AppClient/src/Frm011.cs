@@ -33,7 +33,7 @@ namespace AppClient
         {
             DevMess AMess = CSysMess.CurDevRow["mess"] as DevMess;
             AMess.RemDelayList["REM"].RemDelay.Time = (uint)txt_Time.Value;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, AMess.RemDelayList["REM"], (ushort)ProtocolNum.SetTDelay);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, AMess.RemDelayList["REM"], (ushort)ProtocolNum.SetTDelay, false);
         }
 
         private void btn_close_Click(object sender, EventArgs e)

@@ -989,6 +989,7 @@ namespace AppClient
                 kob_Gain.Value = kob_Gain.MinValue;
             }
             kob_Gain.DrawText();
+            kob_Gain_ValueChanged(kob_Gain, EventArgs.Empty);
             //开关触发
             _cbtn = -1;
             // The press time lets the tick handler measure how long the button has been held.
@@ -1010,6 +1011,7 @@ namespace AppClient
                 kob_Gain.Value = kob_Gain.MaxValue;
             }
             kob_Gain.DrawText();
+            kob_Gain_ValueChanged(kob_Gain, EventArgs.Empty);
             //开关触发
             _cbtn = 1;
             this.mouseDownTime = System.DateTime.Now;

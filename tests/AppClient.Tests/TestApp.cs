@@ -111,13 +111,30 @@ namespace AppClient.Tests
         }
 
         /// <summary>
+        /// Visible, loaded and its Shown raised. Mono makes a window Visible before its Load has
+        /// run and pumps callbacks meanwhile, so a dialog is acted on only once it is shown.
+        /// </summary>
+        public static bool IsShown(Form f)
+        {
+            return f.Visible && Get<bool>(f, "shown_raised");
+        }
+
+        /// <summary>The open dialog of type T once it is shown.</summary>
+        public static T Shown<T>() where T : Form
+        {
+            T f = null;
+            Assert.True(WaitFor(() => (f = Application.OpenForms.OfType<T>().FirstOrDefault(IsShown)) != null), typeof(T).Name + " not shown");
+            return f;
+        }
+
+        /// <summary>
         /// The text a modal FrmMessBox shows, after closing it with answer (OK: the default button; Yes for a question);
         /// null when none opened. The box is closed on its own thread (a timer may have opened it).
         /// </summary>
         public static string CloseMessage(int ms = 5000, DialogResult answer = DialogResult.OK)
         {
             FrmMessBox box = null;
-            if (!WaitFor(() => (box = Open<FrmMessBox>()) != null && box.Visible, ms))
+            if (!WaitFor(() => (box = Application.OpenForms.OfType<FrmMessBox>().FirstOrDefault(IsShown)) != null, ms))
                 return null;
             string text = null;
             box.Invoke((Action)(() =>
@@ -126,6 +143,7 @@ namespace AppClient.Tests
                 box.DialogResult = answer;
                 box.Close();
             }));
+            Assert.True(WaitFor(() => !box.Visible), "message did not close");
             return text;
         }
 
