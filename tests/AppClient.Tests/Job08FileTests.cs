@@ -116,11 +116,14 @@ namespace AppClient.Tests
             Assert.Contains("Saved.", CloseMessage(30000));
             Finished(main);
 
+            DevFactory dbgf = (DevFactory)ObjHelper.DeserializeObject(File.ReadAllBytes(path));
+            Console.Error.WriteLine("DBG flags=" + string.Join(",", Mess.PresetFlag) + " boot=" + Mess.BootPreset + " names=" + string.Join(",", dbgf.PresetNames) + " presets=" + string.Join(",", dbgf.Presets.Select(x => x == null ? "null" : "x")) + " fboot=" + dbgf.BootPreset + " online=" + Mess.Online);
             DevicePreset(3, "Jazz", 2);
             UiAsync(() => Call(main, "ts_LoadAll_Click", main, EventArgs.Empty));
             ChooseFile(path);
             Assert.Contains("Loading replaces all presets", CloseMessage(answer: DialogResult.Yes));
             Finished(main);
+            Console.Error.WriteLine("DBG2 flags=" + string.Join(",", Mess.PresetFlag) + " boot=" + Mess.BootPreset + " online=" + Mess.Online + " names=" + string.Join(",", Mess.ArchiveNames.Take(8)));
             Assert.Equal("Rock", PresetName(3));
             Out0.Delay.Time = 0;
             ReadBack(Out0); // the device's working set is its boot preset 3 again
