@@ -34,7 +34,7 @@ namespace UsbHid
         Dictionary<uint, byte[]> _backup;
         readonly Dictionary<uint, byte[]>[] _slots = new Dictionary<uint, byte[]>[8];
         readonly byte[][] _names = new byte[8][];
-        uint _boot;
+        uint _boot = 1; // a device always boots one of its presets (1-7)
         readonly List<byte> _image = new List<byte>();
         /// <summary>The last firmware image the device took.</summary>
         internal byte[] Firmware;

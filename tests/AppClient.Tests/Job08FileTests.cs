@@ -40,10 +40,10 @@ namespace AppClient.Tests
             });
         }
 
-        /// <summary>Waits until the ack-driven frame chain FrmMain started has ended.</summary>
+        /// <summary>Waits until the ack-driven frame chain FrmMain starts (it takes far longer than a poll) and ends.</summary>
         static void Finished(FrmMain main)
         {
-            WaitFor(() => Get<bool>(main, "_isRead"), 2000);
+            Assert.True(WaitFor(() => Get<bool>(main, "_isRead")), "frame chain did not start");
             Assert.True(WaitFor(() => !Get<bool>(main, "_isRead"), 30000), "frame chain did not end");
             Drain();
         }
@@ -113,17 +113,13 @@ namespace AppClient.Tests
             DevicePreset(3, "Rock", 7);
             UiAsync(() => Call(main, "btn_SaveAll_Click", main, EventArgs.Empty));
             ChooseFile(path);
-            Assert.Contains("Saved.", CloseMessage(30000));
-            Finished(main);
+            Assert.Contains("Saved.", CloseMessage(30000)); // shown when the chain has ended
 
-            DevFactory dbgf = (DevFactory)ObjHelper.DeserializeObject(File.ReadAllBytes(path));
-            Console.Error.WriteLine("DBG flags=" + string.Join(",", Mess.PresetFlag) + " boot=" + Mess.BootPreset + " names=" + string.Join(",", dbgf.PresetNames) + " presets=" + string.Join(",", dbgf.Presets.Select(x => x == null ? "null" : "x")) + " fboot=" + dbgf.BootPreset + " online=" + Mess.Online);
             DevicePreset(3, "Jazz", 2);
             UiAsync(() => Call(main, "ts_LoadAll_Click", main, EventArgs.Empty));
             ChooseFile(path);
             Assert.Contains("Loading replaces all presets", CloseMessage(answer: DialogResult.Yes));
             Finished(main);
-            Console.Error.WriteLine("DBG2 flags=" + string.Join(",", Mess.PresetFlag) + " boot=" + Mess.BootPreset + " online=" + Mess.Online + " names=" + string.Join(",", Mess.ArchiveNames.Take(8)));
             Assert.Equal("Rock", PresetName(3));
             Out0.Delay.Time = 0;
             ReadBack(Out0); // the device's working set is its boot preset 3 again

@@ -46,6 +46,13 @@ namespace AppClient.Tests
                     {
                         _invoker = new Control();
                         _invoker.CreateControl();
+                        // The runtime aborts this thread when the runner exits; without a handler
+                        // WinForms would answer that with Application.Exit and FrmMain's closing
+                        // question, which keeps the process alive.
+                        Application.ThreadException += (s, e) =>
+                        {
+                            if (!(e.Exception is ThreadAbortException)) Console.Error.WriteLine(e.Exception);
+                        };
                         Application.Run(new FrmMain());
                     });
                     _ui.SetApartmentState(ApartmentState.STA);
