@@ -86,7 +86,7 @@ namespace AppClient
         }
 
         /// <summary>
-        /// Shows every channel's delay in the current unit.
+        /// Shows every channel's delay in the current unit, and its name.
         /// </summary>
         public void RefreshForm()
         {
@@ -98,6 +98,7 @@ namespace AppClient
                 txt.MaxValue = AppCommon.MsToOther(_maxMs, _unit);
                 txt.Value = AppCommon.MsToOther(dm.DelayList[chn].Delay.Time, _unit);
             }
+            SetLanguage(); // the names follow the output setting, which a speaker pick or a read changes
         }
 
         /// <summary>

@@ -914,24 +914,24 @@ namespace AppClient
             rows[0]["text"] = rows[0]["text"] = AppCommon.SetOutName(_currCh.SiteY, _currCh.SideX, _currCh.Speaker);
             _currCh.OutText = rows[0]["text"].ToString();
 
-            CurDM.OutModeList[_currCh.Name].OutputMode.Side = _currCh.SideX;
-            CurDM.OutModeList[_currCh.Name].OutputMode.Site = _currCh.SiteY;
-            CurDM.OutModeList[_currCh.Name].OutputMode.Speaker = _currCh.Speaker;
+            CurDM.ChModeList[_currCh.Name].ChMode.Side = _currCh.SideX;
+            CurDM.ChModeList[_currCh.Name].ChMode.Site = _currCh.SiteY;
+            CurDM.ChModeList[_currCh.Name].ChMode.Speaker = _currCh.Speaker;
             // A new assignment starts the output at -20 dB.
             CurDM.GainList[_currCh.Name].Gain.Value = -20f;
             _currCh.Value = -20f;
             FrameBuild.BuildFrame(CSysMess.CurDevRow, CurDM.GainList[_currCh.Name]);
             // Uses the preset table field; throws if this speaker code has no preset row.
             rows = dt.Select("spk=" + _currCh.Speaker);
-            CurDM.HpfList[_currCh.Name].Hlpf.Bypass = Convert.ToByte(rows[0]["hbp"].ToString());
-            CurDM.HpfList[_currCh.Name].Hlpf.Fc = Convert.ToUInt32(rows[0]["hp"].ToString());
-            CurDM.HpfList[_currCh.Name].Hlpf.Type = Convert.ToByte(rows[0]["hs"].ToString());
-            CurDM.LpfList[_currCh.Name].Hlpf.Bypass = Convert.ToByte(rows[0]["lbp"].ToString());
-            CurDM.LpfList[_currCh.Name].Hlpf.Fc = Convert.ToUInt32(rows[0]["lp"].ToString());
-            CurDM.LpfList[_currCh.Name].Hlpf.Type = Convert.ToByte(rows[0]["ls"].ToString());
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, CurDM.HpfList[_currCh.Name]);
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, CurDM.LpfList[_currCh.Name]);
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, CurDM.OutModeList[_currCh.Name]);
+            CurDM.HpList[_currCh.Name].Hlpf.Bypass = Convert.ToByte(rows[0]["hbp"].ToString());
+            CurDM.HpList[_currCh.Name].Hlpf.Fc = Convert.ToUInt32(rows[0]["hp"].ToString());
+            CurDM.HpList[_currCh.Name].Hlpf.Type = Convert.ToByte(rows[0]["hs"].ToString());
+            CurDM.LpList[_currCh.Name].Hlpf.Bypass = Convert.ToByte(rows[0]["lbp"].ToString());
+            CurDM.LpList[_currCh.Name].Hlpf.Fc = Convert.ToUInt32(rows[0]["lp"].ToString());
+            CurDM.LpList[_currCh.Name].Hlpf.Type = Convert.ToByte(rows[0]["ls"].ToString());
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, CurDM.HpList[_currCh.Name]);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, CurDM.LpList[_currCh.Name]);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, CurDM.ChModeList[_currCh.Name]);
             foreach (string ks in AppCommon.OpenForm.Keys)
             {
                 if (!(AppCommon.OpenForm[ks] is IChnForm)) continue;

@@ -30,6 +30,9 @@ namespace AppClient
             _sql = sql;
             _pars = pars;
             _dt = CSysMess.DB.ExecSql(_sql, _pars);
+            // Mono's grid, left editing its new row (Enter on the last row), takes the last row loaded for a new one.
+            if (dgv_Data.NewRowIndex > 0) dgv_Data.CurrentCell = dgv_Data[1, dgv_Data.NewRowIndex];
+            dgv_Data.CancelEdit();
             dgv_Data.DataSource = _dt;
             dgv_Data.Columns["rid"].Visible = false;
         }
@@ -60,6 +63,7 @@ namespace AppClient
                         cols.Add(dc.ColumnName);
                         pars.Add("@" + dc.ColumnName, dr[dc]);
                     }
+                    if (cols.Count == 0) continue; // a new row left empty (as Enter on the last row leaves one) is not inserted
                     if (dr.RowState == DataRowState.Added)
                     {
                         sql = "insert into " + _table + " (" + string.Join(",", cols) + ") values (@" + string.Join(",@", cols) + ")";

@@ -296,6 +296,7 @@ namespace AppClient.Tests
             Assert.Equal(Convert.ToUInt32(spk["lp"]), DeviceHlp(Mess.LpList["Out0"]).Fc);
             Assert.Equal(-20f, DeviceGain(Mess.GainList["Out0"]).Value);
             Assert.Equal(AppCommon.SetOutName(0, 1, 2), out0.OutText);
+            Assert.Contains(AppCommon.SetOutName(0, 1, 2), DelayName("Out0")); // the delay page follows at once
 
             // Out1 has no front right mid: locking is refused. A subwoofer only goes to Out4/Out5.
             ClickAsync(Get<Control>(Child<Frm004a>(), "btn_Lock"));
@@ -310,6 +311,48 @@ namespace AppClient.Tests
             Mess.HpList["Out0"].Hlpf = hp; Put(Mess.HpList["Out0"]);
             Mess.LpList["Out0"].Hlpf = lp; Put(Mess.LpList["Out0"]);
             Mess.GainList["Out0"].Gain.Value = 0; Put(Mess.GainList["Out0"]);
+            Drain();
+            SetLock(true);
+        }
+
+        static string DelayName(string chn)
+        {
+            return Get<Control>(AppCommon.OpenForm["Frm003"], "pnl_Chn").Controls["lbl_" + chn].Text;
+        }
+
+        [Fact]
+        public void LevelViewSpeakerMenuSetsTheOutputsModeAndCrossover()
+        {
+            Frm004a fa = Child<Frm004a>();
+            LevelBar out3 = Bar("Out3");
+            ChannelMode m = DeviceMode("Out3");
+            string was = "ts_" + m.Site + "_" + m.Side + "_" + m.Speaker; // the menu item of the output's speaker
+            byte speaker = m.Speaker;
+            Hlpf hp = (Hlpf)Mess.HpList["Out3"].Hlpf.Clone(), lp = (Hlpf)Mess.LpList["Out3"].Hlpf.Clone();
+            float gain = Mess.GainList["Out3"].Gain.Value;
+            Action<string> pick = item => Ui(() =>
+            {
+                Call(fa, "level_DownClick", out3, EventArgs.Empty);
+                Get<ContextMenuStrip>(fa, "Menu_Fc").Close();
+                Call(fa, "fc_Click", Get<ToolStripMenuItem>(fa, item), EventArgs.Empty);
+            });
+            SetLock(false);
+
+            pick("ts_1_2_1"); // rear, right, woofer
+            Assert.Equal(AppCommon.SetOutName(1, 2, 1), out3.OutText);
+            ChannelMode cm = DeviceMode("Out3");
+            Assert.Equal(new byte[] { 1, 2, 1 }, new[] { cm.Site, cm.Side, cm.Speaker });
+            DataRow spk = CSysMess.DB.ExecSql("select * from speakset where proid='51183616' and spk=1").Rows[0];
+            Assert.Equal(Convert.ToUInt32(spk["lp"]), DeviceHlp(Mess.LpList["Out3"]).Fc);
+            Assert.Equal(Convert.ToByte(spk["hbp"]), DeviceHlp(Mess.HpList["Out3"]).Bypass);
+            Assert.Equal(-20f, DeviceGain(Mess.GainList["Out3"]).Value);
+
+            pick(was);
+            Assert.Equal(speaker, DeviceMode("Out3").Speaker);
+            Mess.HpList["Out3"].Hlpf = hp; Put(Mess.HpList["Out3"]);
+            Mess.LpList["Out3"].Hlpf = lp; Put(Mess.LpList["Out3"]);
+            Mess.GainList["Out3"].Gain.Value = gain; Put(Mess.GainList["Out3"]);
+            ClickPart(Bar("Out0"), "Title"); // the pick made Out3 the page's channel
             Drain();
             SetLock(true);
         }

@@ -43,12 +43,22 @@ namespace AppClient.Tests
                 Func<object> stored = () => CSysMess.DB.ExecSql("select maxvalue from Param where rowid=" + rid).Rows[0][0];
                 foreach (object v in new[] { (object)"12345", old })
                 {
-                    Ui(() => rows.Rows[0]["maxvalue"] = v);
+                    // Enter on the grid's last row leaves a blank row and the grid on its new row: the
+                    // blank row is not inserted, and every row is shown again after the save
+                    DataGridView grid = Get<DataGridView>(fp, "dgv_Data");
+                    Ui(() => { rows.Rows[0]["maxvalue"] = v; rows.Rows.Add(rows.NewRow()); });
+                    Ui(() =>
+                    {
+                        grid.CurrentCell = grid[1, grid.NewRowIndex - 1];
+                        Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+                    });
                     UiAsync(() => Call(fp, "btn_Save_Click", fp, EventArgs.Empty));
                     string msg = CloseMessage();
                     Assert.True(msg != null, string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible)));
+                    Assert.Contains("Saved.", msg);
                     Assert.Equal(v.ToString(), stored().ToString());
-                    rows = Get<DataGridView>(fp, "dgv_Data").DataSource as DataTable;
+                    rows = grid.DataSource as DataTable;
+                    Assert.Equal(rows.Rows.Count + 1, grid.Rows.Count);
                 }
                 Ui(() => { fp.Close(); about.Close(); });
             }
