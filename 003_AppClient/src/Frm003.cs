@@ -81,8 +81,7 @@ namespace AppClient
 
                 top += 30;
             }
-            SetUnit(_unit);
-            SetLanguage();
+            SetUnit(_unit); // its RefreshForm sets the texts as well
         }
 
         /// <summary>

@@ -163,10 +163,7 @@ namespace AppClient.Tests
 
             pick("ts_0_1_4", false);
             Assert.Equal(4, DeviceMode("Out0").Speaker);
-            Mess.HpList["Out0"].Hlpf = hp; Put(Mess.HpList["Out0"]);
-            Mess.LpList["Out0"].Hlpf = lp; Put(Mess.LpList["Out0"]);
-            Mess.GainList["Out0"].Gain.Value = 0; Put(Mess.GainList["Out0"]);
-            Drain();
+            PutBack("Out0", hp, lp, 0);
             Ui(() => Page.RefreshForm());
             SetLock(true);
         }

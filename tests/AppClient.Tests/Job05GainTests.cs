@@ -101,6 +101,15 @@ namespace AppClient.Tests
             FrameBuild.BuildFrame(CSysMess.CurDevRow, p);
         }
 
+        /// <summary>Puts an output's crossover and level back on the device as a test found them.</summary>
+        internal static void PutBack(string chn, Hlpf hp, Hlpf lp, float gain)
+        {
+            Mess.HpList[chn].Hlpf = hp; Put(Mess.HpList[chn]);
+            Mess.LpList[chn].Hlpf = lp; Put(Mess.LpList[chn]);
+            Mess.GainList[chn].Gain.Value = gain; Put(Mess.GainList[chn]);
+            Drain();
+        }
+
         /// <summary>The lock button of the level view, clicked until the page's Lock is as asked.</summary>
         void SetLock(bool on)
         {
@@ -308,10 +317,7 @@ namespace AppClient.Tests
 
             pick("ts_0_1_4", false);
             Assert.Equal(4, DeviceMode("Out0").Speaker);
-            Mess.HpList["Out0"].Hlpf = hp; Put(Mess.HpList["Out0"]);
-            Mess.LpList["Out0"].Hlpf = lp; Put(Mess.LpList["Out0"]);
-            Mess.GainList["Out0"].Gain.Value = 0; Put(Mess.GainList["Out0"]);
-            Drain();
+            PutBack("Out0", hp, lp, 0);
             SetLock(true);
         }
 
@@ -349,11 +355,8 @@ namespace AppClient.Tests
 
             pick(was);
             Assert.Equal(speaker, DeviceMode("Out3").Speaker);
-            Mess.HpList["Out3"].Hlpf = hp; Put(Mess.HpList["Out3"]);
-            Mess.LpList["Out3"].Hlpf = lp; Put(Mess.LpList["Out3"]);
-            Mess.GainList["Out3"].Gain.Value = gain; Put(Mess.GainList["Out3"]);
+            PutBack("Out3", hp, lp, gain);
             ClickPart(Bar("Out0"), "Title"); // the pick made Out3 the page's channel
-            Drain();
             SetLock(true);
         }
 
