@@ -147,7 +147,7 @@ namespace AppClient
             bool spk = false;
             foreach (string key in mess.OutModeList.Keys)
             {
-                if (mess.OutModeList[key].OutputMode.Speaker == (int)SpeakerType.Sub)
+                if (mess.ChModeList[key].ChMode.Speaker == (int)SpeakerType.Sub)
                 {
                     spk = true;
                     break;

@@ -179,9 +179,9 @@ namespace AppClient
                 l.MuteValue = CurDM.GainList[l.ChannelName].Gain.Mute;
                 l.Value = CurDM.GainList[l.ChannelName].Gain.Value;
                 l.PhaseValue = CurDM.GainList[l.ChannelName].Gain.Phase;
-                l.SideX = CurDM.OutModeList[l.ChannelName].OutputMode.Side;
-                l.SiteY = CurDM.OutModeList[l.ChannelName].OutputMode.Site;
-                l.Speaker = CurDM.OutModeList[l.ChannelName].OutputMode.Speaker;
+                l.SideX = CurDM.ChModeList[l.ChannelName].ChMode.Side;
+                l.SiteY = CurDM.ChModeList[l.ChannelName].ChMode.Site;
+                l.Speaker = CurDM.ChModeList[l.ChannelName].ChMode.Speaker;
 
                 rows = AppCommon.OutSetDt.Select("chn='" + l.Name + "'");
                 l.OutText = rows[0]["text"].ToString();
@@ -191,7 +191,7 @@ namespace AppClient
                     l.ShowFilter = true;
                 // Speaker code 8 on any output means a Main/Sub split exists; without one, MainSub
                 // is forced back to "Main".
-                if (CurDM.OutModeList[l.ChannelName].OutputMode.Speaker == 8)
+                if (CurDM.ChModeList[l.ChannelName].ChMode.Speaker == 8)
                     isMain = true;
             }
             if (!isMain)
@@ -419,7 +419,7 @@ namespace AppClient
             bool isMain = false;
             foreach (string ks in CurDM.OutModeList.Keys)
             {
-                if (CurDM.OutModeList[ks].OutputMode.Speaker == 8)
+                if (CurDM.ChModeList[ks].ChMode.Speaker == 8)
                 {
                     isMain = true;
                     break;
@@ -650,7 +650,7 @@ namespace AppClient
             if (!(bool)AppCommon.LrLink)
             {
                 Frm006 f6 = new Frm006();
-                f6.LeftRight = CurDM.OutModeList[_chn].OutputMode.Side;
+                f6.LeftRight = CurDM.ChModeList[_chn].ChMode.Side;
                 f6.ShowDialog();
                 if (f6.DialogResult != DialogResult.OK)
                     return;
@@ -942,7 +942,7 @@ namespace AppClient
             bool isMain = false;
             foreach (string ks in CurDM.OutModeList.Keys)
             {
-                if (CurDM.OutModeList[ks].OutputMode.Speaker == 8)
+                if (CurDM.ChModeList[ks].ChMode.Speaker == 8)
                 {
                     isMain = true;
                     break;
@@ -967,12 +967,12 @@ namespace AppClient
         {
             DevMess CurDM = CSysMess.CurDevRow["mess"] as DevMess;
             DataRow[] rows = AppCommon.OutSetDt.Select("chn='" + _currCh.Name + "'");
-            CurDM.OutModeList[_currCh.Name].OutputMode.Side = 0;
-            CurDM.OutModeList[_currCh.Name].OutputMode.Site = 0;
-            CurDM.OutModeList[_currCh.Name].OutputMode.Speaker = 0;
-            _currCh.SideX = CurDM.OutModeList[_currCh.Name].OutputMode.Side;
-            _currCh.SiteY = CurDM.OutModeList[_currCh.Name].OutputMode.Site;
-            _currCh.Speaker = CurDM.OutModeList[_currCh.Name].OutputMode.Speaker;
+            CurDM.ChModeList[_currCh.Name].ChMode.Side = 0;
+            CurDM.ChModeList[_currCh.Name].ChMode.Site = 0;
+            CurDM.ChModeList[_currCh.Name].ChMode.Speaker = 0;
+            _currCh.SideX = CurDM.ChModeList[_currCh.Name].ChMode.Side;
+            _currCh.SiteY = CurDM.ChModeList[_currCh.Name].ChMode.Site;
+            _currCh.Speaker = CurDM.ChModeList[_currCh.Name].ChMode.Speaker;
             _currCh.SideX = 0;
             _currCh.SiteY = 0;
             _currCh.Speaker = 0;
@@ -981,17 +981,17 @@ namespace AppClient
             rows[0]["Spk"] = _currCh.Speaker;
             rows[0]["text"] = AppCommon.SetOutName(_currCh.SiteY, _currCh.SideX, _currCh.Speaker);
             _currCh.OutText = rows[0]["text"].ToString();
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, CurDM.OutModeList[_currCh.Name]);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, CurDM.ChModeList[_currCh.Name]);
 
-            CurDM.HpfList[_currCh.Name].Hlpf.Bypass = 0x01;
-            CurDM.HpfList[_currCh.Name].Hlpf.Fc = 20;
-            CurDM.HpfList[_currCh.Name].Hlpf.Type = 0x09;
+            CurDM.HpList[_currCh.Name].Hlpf.Bypass = 0x01;
+            CurDM.HpList[_currCh.Name].Hlpf.Fc = 20;
+            CurDM.HpList[_currCh.Name].Hlpf.Type = 0x09;
 
-            CurDM.LpfList[_currCh.Name].Hlpf.Bypass = 0x01;
-            CurDM.LpfList[_currCh.Name].Hlpf.Fc = 22000;
-            CurDM.LpfList[_currCh.Name].Hlpf.Type = 0x09;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, CurDM.HpfList[_currCh.Name]);
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, CurDM.LpfList[_currCh.Name]);
+            CurDM.LpList[_currCh.Name].Hlpf.Bypass = 0x01;
+            CurDM.LpList[_currCh.Name].Hlpf.Fc = 22000;
+            CurDM.LpList[_currCh.Name].Hlpf.Type = 0x09;
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, CurDM.HpList[_currCh.Name]);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, CurDM.LpList[_currCh.Name]);
             foreach (string ks in AppCommon.OpenForm.Keys)
             {
                 if (!(AppCommon.OpenForm[ks] is IChnForm)) continue;
@@ -1005,7 +1005,7 @@ namespace AppClient
             bool isMain = false;
             foreach (string ks in CurDM.OutModeList.Keys)
             {
-                if (CurDM.OutModeList[ks].OutputMode.Speaker == 8)
+                if (CurDM.ChModeList[ks].ChMode.Speaker == 8)
                 {
                     isMain = true;
                     break;

@@ -336,12 +336,13 @@ namespace AppClient.Tests
             byte speaker = m.Speaker;
             Hlpf hp = (Hlpf)Mess.HpList["Out3"].Hlpf.Clone(), lp = (Hlpf)Mess.LpList["Out3"].Hlpf.Clone();
             float gain = Mess.GainList["Out3"].Gain.Value;
-            Action<string> pick = item => Ui(() =>
+            Action<LevelBar, string> pickOn = (bar, item) => Ui(() =>
             {
-                Call(fa, "level_DownClick", out3, EventArgs.Empty);
+                Call(fa, "level_DownClick", bar, EventArgs.Empty);
                 Get<ContextMenuStrip>(fa, "Menu_Fc").Close();
-                Call(fa, "fc_Click", Get<ToolStripMenuItem>(fa, item), EventArgs.Empty);
+                Call(fa, item == "ts_0" ? "ts_0_Click" : "fc_Click", Get<ToolStripMenuItem>(fa, item), EventArgs.Empty);
             });
+            Action<string> pick = item => pickOn(out3, item);
             SetLock(false);
 
             pick("ts_1_2_1"); // rear, right, woofer
@@ -353,9 +354,38 @@ namespace AppClient.Tests
             Assert.Equal(Convert.ToByte(spk["hbp"]), DeviceHlp(Mess.HpList["Out3"]).Bypass);
             Assert.Equal(-20f, DeviceGain(Mess.GainList["Out3"]).Value);
 
+            // None opens the filters and stays after the page reads the device back.
+            pick("ts_0");
+            Assert.Equal(20u, DeviceHlp(Mess.HpList["Out3"]).Fc);
+            Assert.Equal(22000u, DeviceHlp(Mess.LpList["Out3"]).Fc);
+            Assert.Equal(0, DeviceMode("Out3").Speaker);
+            Ui(() => { AppCommon.RefreshOutMode(CSysMess.CurDevRow); fa.RefreshForm(); });
+            Assert.Equal(AppCommon.SetOutName(0, 0, 0), out3.OutText);
+            Assert.Equal(0, out3.Speaker);
+
             pick(was);
             Assert.Equal(speaker, DeviceMode("Out3").Speaker);
             PutBack("Out3", hp, lp, gain);
+
+            // With no subwoofer output left the master falls back to Main and stays there.
+            LevelBar ms = Get<LevelBar>(fa, "MainSub"), out4 = Bar("Out4"), out5 = Bar("Out5");
+            Hlpf hp4 = (Hlpf)Mess.HpList["Out4"].Hlpf.Clone(), lp4 = (Hlpf)Mess.LpList["Out4"].Hlpf.Clone();
+            Hlpf hp5 = (Hlpf)Mess.HpList["Out5"].Hlpf.Clone(), lp5 = (Hlpf)Mess.LpList["Out5"].Hlpf.Clone();
+            float gain4 = Mess.GainList["Out4"].Gain.Value, gain5 = Mess.GainList["Out5"].Gain.Value;
+            ClickPart(ms, "Title");
+            Assert.Equal("Sub", ms.ChannelName);
+            pickOn(out4, "ts_1_1_1");
+            pickOn(out5, "ts_1_2_1");
+            Assert.Equal("Main", ms.ChannelName);
+            ClickPart(ms, "Title");
+            Assert.Equal("Main", ms.ChannelName);
+            pickOn(out4, "ts_3_8_1"); // subwoofer again
+            ClickPart(ms, "Title");
+            Assert.Equal("Sub", ms.ChannelName);
+            ClickPart(ms, "Title");
+            pickOn(out5, "ts_3_8_2");
+            PutBack("Out4", hp4, lp4, gain4);
+            PutBack("Out5", hp5, lp5, gain5);
             ClickPart(Bar("Out0"), "Title"); // the pick made Out3 the page's channel
             SetLock(true);
         }
