@@ -27,6 +27,7 @@ namespace AppClient
             // 
             // dgv_Data
             // 
+            this.dgv_Data.AllowUserToAddRows = false;
             this.dgv_Data.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgv_Data.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_Data.Location = new System.Drawing.Point(0, 0);
@@ -34,6 +35,7 @@ namespace AppClient
             this.dgv_Data.RowTemplate.Height = 23;
             this.dgv_Data.Size = new System.Drawing.Size(784, 421);
             this.dgv_Data.TabIndex = 0;
+            this.dgv_Data.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgv_Data_DataBindingComplete);
             // 
             // pnl_Bottom
             // 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Windows.Forms;
 using DevOperate;
 
 namespace AppClient
@@ -30,16 +31,20 @@ namespace AppClient
             _sql = sql;
             _pars = pars;
             _dt = CSysMess.DB.ExecSql(_sql, _pars);
-            // Mono's grid, left editing its new row (Enter on the last row), takes the last row loaded for a new one.
-            if (dgv_Data.NewRowIndex > 0) dgv_Data.CurrentCell = dgv_Data[1, dgv_Data.NewRowIndex];
-            dgv_Data.CancelEdit();
             dgv_Data.DataSource = _dt;
+        }
+
+        /// <summary>
+        /// Hides "rid" whenever the grid makes its columns, which Mono does again when the grid is shown.
+        /// </summary>
+        private void dgv_Data_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             dgv_Data.Columns["rid"].Visible = false;
         }
 
         /// <summary>
-        /// Writes the changed, added and deleted rows back, every value as a parameter, then
-        /// loads the rows again.
+        /// Writes the changed and deleted rows back, every value as a parameter, then loads the
+        /// rows again.
         /// </summary>
         protected virtual void SaveRows()
         {
@@ -54,25 +59,16 @@ namespace AppClient
                     pars.Add("@rid", dr["rid", DataRowVersion.Original]);
                     sql = "delete from " + _table + " where rowid=@rid";
                 }
-                else if (dr.RowState == DataRowState.Modified || dr.RowState == DataRowState.Added)
+                else if (dr.RowState == DataRowState.Modified)
                 {
                     foreach (DataColumn dc in _dt.Columns)
                     {
-                        // Cells a new row leaves empty take the table's defaults.
-                        if (dc.ColumnName == "rid" || (dr.RowState == DataRowState.Added && dr.IsNull(dc))) continue;
+                        if (dc.ColumnName == "rid") continue;
                         cols.Add(dc.ColumnName);
                         pars.Add("@" + dc.ColumnName, dr[dc]);
                     }
-                    if (cols.Count == 0) continue; // a new row left empty (as Enter on the last row leaves one) is not inserted
-                    if (dr.RowState == DataRowState.Added)
-                    {
-                        sql = "insert into " + _table + " (" + string.Join(",", cols) + ") values (@" + string.Join(",@", cols) + ")";
-                    }
-                    else
-                    {
-                        sql = "update " + _table + " set " + string.Join(",", cols.ConvertAll(c => c + "=@" + c)) + " where rowid=@rid";
-                        pars.Add("@rid", dr["rid"]);
-                    }
+                    sql = "update " + _table + " set " + string.Join(",", cols.ConvertAll(c => c + "=@" + c)) + " where rowid=@rid";
+                    pars.Add("@rid", dr["rid"]);
                 }
                 else
                 {

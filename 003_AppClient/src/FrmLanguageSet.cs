@@ -11,18 +11,25 @@ namespace AppClient
     {
         private Form _form;
 
-        public FrmLanguageSet(Form form)
+        public FrmLanguageSet(Form form) : this(form.Name)
         {
             _form = form;
+        }
+
+        /// <summary>
+        /// Edits the rows whose frm is the given name (a form's name, FrmMessBox or Control).
+        /// </summary>
+        protected FrmLanguageSet(string frm)
+        {
             this.Name = "FrmLanguageSet";
             this.Text = "窗体语言设置";
             Dictionary<string, object> pars = new Dictionary<string, object>();
-            pars.Add("@frm", form.Name);
+            pars.Add("@frm", frm);
             LoadRows("SysLang", "select rowid as rid, * from SysLang where frm=@frm order by cname, langid", pars);
         }
 
         /// <summary>
-        /// After saving, the texts of the current language are read again and the form shows them.
+        /// After saving, the texts of the current language are read again and the form, if any, shows them.
         /// </summary>
         protected override void SaveRows()
         {
@@ -30,7 +37,7 @@ namespace AppClient
             Dictionary<string, object> pars = new Dictionary<string, object>();
             pars.Add("@langid", CSysMess.SysLang);
             CSysMess.TextDt = CSysMess.DB.ExecSql("select * from SysLang where langid=@langid order by cname", pars);
-            AppCommon.SetText(_form);
+            if (_form != null) AppCommon.SetText(_form);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace AppClient.Tests
     public class Job11MaintenanceTests
     {
         [Fact]
-        public void AdminGetsTheMaintenanceMenuAndFrmParamSavesToTheDatabase()
+        public void AdminGetsTheMaintenanceMenuAndItsGridsSaveEditsAndDeletes()
         {
             FrmMain main = Main;
             Assert.False(CSysMess.IsAdmin); // the factory password does not make an admin
@@ -35,35 +35,51 @@ namespace AppClient.Tests
                 Assert.Equal(new[] { "Form", "FrmMessBox", "Control", "ModIndex", "Param" },
                     menu.Items.Cast<ToolStripItem>().Select(i => i.Name));
 
-                UiAsync(() => menu.Items["Param"].PerformClick());
-                FrmParam fp = null;
-                Assert.True(WaitFor(() => (fp = Open<FrmParam>()) != null && fp.Visible));
-                DataTable rows = Get<DataGridView>(fp, "dgv_Data").DataSource as DataTable;
-                object rid = rows.Rows[0]["rid"], old = rows.Rows[0]["maxvalue"];
-                Func<object> stored = () => CSysMess.DB.ExecSql("select maxvalue from Param where rowid=" + rid).Rows[0][0];
-                foreach (object v in new[] { (object)"12345", old })
+                // Message texts: an edit of a middle row is stored on that row, every row is shown
+                // after Save, the next message already says the new text, and a deleted row is gone.
+                UiAsync(() => menu.Items["FrmMessBox"].PerformClick());
+                FrmLanguageSetb fl = null;
+                Assert.True(WaitFor(() => (fl = Open<FrmLanguageSetb>()) != null && fl.Visible));
+                DataGridView grid = Get<DataGridView>(fl, "dgv_Data");
+                Func<DataTable> rows = () => (DataTable)grid.DataSource;
+                Assert.False(grid.Columns["rid"].Visible);
+                Assert.Equal(rows().Rows.Count, grid.Rows.Count); // no new-row line
+                int m2 = rows().Rows.IndexOf(rows().Select("cname='M0002' and langid='L002'")[0]);
+                object rid = rows().Rows[m2]["rid"];
+                int count = rows().Rows.Count;
+                Func<object> stored = () => CSysMess.DB.ExecSql("select ctext from SysLang where rowid=" + rid).Rows[0][0];
+                Func<string> save = () => { UiAsync(() => Call(fl, "btn_Save_Click", fl, EventArgs.Empty)); return CloseMessage(); };
+                foreach (string v in new[] { "Saved OK.", "Saved." })
                 {
-                    // Enter on the grid's last row leaves a blank row and the grid on its new row: the
-                    // blank row is not inserted, and every row is shown again after the save
-                    DataGridView grid = Get<DataGridView>(fp, "dgv_Data");
-                    Ui(() => { rows.Rows[0]["maxvalue"] = v; rows.Rows.Add(rows.NewRow()); });
                     Ui(() =>
                     {
-                        grid.CurrentCell = grid[1, grid.NewRowIndex - 1];
+                        grid.CurrentCell = grid["ctext", m2];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = v;
                         Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
                     });
-                    UiAsync(() => Call(fp, "btn_Save_Click", fp, EventArgs.Empty));
-                    string msg = CloseMessage();
-                    Assert.True(msg != null, string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible)));
-                    Assert.Contains("Saved.", msg);
-                    Assert.Equal(v.ToString(), stored().ToString());
-                    rows = grid.DataSource as DataTable;
-                    Assert.Equal(rows.Rows.Count + 1, grid.Rows.Count);
+                    Assert.Contains(v, save());
+                    Assert.Equal(v, stored());
+                    Assert.Equal(count, grid.Rows.Count);
                 }
-                Ui(() => { fp.Close(); about.Close(); });
+                DataRow gone = rows().Rows[0];
+                object goneRid = gone["rid"];
+                object[] values = { gone["langid"], gone["frm"], gone["cname"], gone["ctext"], gone["tptext"], gone["texttype"] };
+                Ui(() =>
+                {
+                    grid.CurrentCell = grid["ctext", 0];
+                    grid.Rows[0].Selected = true;
+                    Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete));
+                });
+                save();
+                Assert.Equal(0, CSysMess.DB.ExecSql("select * from SysLang where rowid=" + goneRid).Rows.Count);
+                Assert.Equal(count - 1, grid.Rows.Count);
+                CSysMess.DB.ExecSql("insert into SysLang (langid, frm, cname, ctext, tptext, texttype) values (@l, @f, @c, @t, @p, @y)",
+                    new System.Collections.Generic.Dictionary<string, object> { { "@l", values[0] }, { "@f", values[1] }, { "@c", values[2] }, { "@t", values[3] }, { "@p", values[4] }, { "@y", values[5] } });
             }
             finally
             {
+                Ui(() => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is FrmGridEdit || f is FrmAbout).Reverse().ToList()) f.Close(); });
                 CSysMess.IsAdmin = false;
             }
         }
