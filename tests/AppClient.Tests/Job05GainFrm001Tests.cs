@@ -133,7 +133,7 @@ namespace AppClient.Tests
         {
             Frm001b fb = Child<Frm001b>();
             ChControl out0 = Get<ChControl>(fb, "Out0");
-            Hlpf hp = (Hlpf)Mess.HpList["Out0"].Hlpf.Clone(), lp = (Hlpf)Mess.LpList["Out0"].Hlpf.Clone();
+            Action putBack = Keep("Out0");
             Action<string, bool> pick = (item, tip) =>
             {
                 Ui(() =>
@@ -163,7 +163,7 @@ namespace AppClient.Tests
 
             pick("ts_0_1_4", false);
             Assert.Equal(4, DeviceMode("Out0").Speaker);
-            PutBack("Out0", hp, lp, 0);
+            putBack();
             Ui(() => Page.RefreshForm());
             SetLock(true);
         }

@@ -101,13 +101,18 @@ namespace AppClient.Tests
             FrameBuild.BuildFrame(CSysMess.CurDevRow, p);
         }
 
-        /// <summary>Puts an output's crossover and level back on the device as a test found them.</summary>
-        internal static void PutBack(string chn, Hlpf hp, Hlpf lp, float gain)
+        /// <summary>Notes an output's crossover and level; the action returned puts them back on the device.</summary>
+        internal static Action Keep(string chn)
         {
-            Mess.HpList[chn].Hlpf = hp; Put(Mess.HpList[chn]);
-            Mess.LpList[chn].Hlpf = lp; Put(Mess.LpList[chn]);
-            Mess.GainList[chn].Gain.Value = gain; Put(Mess.GainList[chn]);
-            Drain();
+            Hlpf hp = (Hlpf)Mess.HpList[chn].Hlpf.Clone(), lp = (Hlpf)Mess.LpList[chn].Hlpf.Clone();
+            float gain = Mess.GainList[chn].Gain.Value;
+            return () =>
+            {
+                Mess.HpList[chn].Hlpf = hp; Put(Mess.HpList[chn]);
+                Mess.LpList[chn].Hlpf = lp; Put(Mess.LpList[chn]);
+                Mess.GainList[chn].Gain.Value = gain; Put(Mess.GainList[chn]);
+                Drain();
+            };
         }
 
         /// <summary>The lock button of the level view, clicked until the page's Lock is as asked.</summary>
@@ -283,7 +288,7 @@ namespace AppClient.Tests
         {
             Frm004b fb = Child<Frm004b>();
             ChControl out0 = Get<ChControl>(fb, "Out0");
-            Hlpf hp = (Hlpf)Mess.HpList["Out0"].Hlpf.Clone(), lp = (Hlpf)Mess.LpList["Out0"].Hlpf.Clone();
+            Action putBack = Keep("Out0");
             // The output's arrow opens the position menu, then the item's handler runs (without waiting when it shows a tip).
             Action<string, bool> pick = (item, tip) =>
             {
@@ -317,7 +322,7 @@ namespace AppClient.Tests
 
             pick("ts_0_1_4", false);
             Assert.Equal(4, DeviceMode("Out0").Speaker);
-            PutBack("Out0", hp, lp, 0);
+            putBack();
             SetLock(true);
         }
 
@@ -334,8 +339,7 @@ namespace AppClient.Tests
             ChannelMode m = DeviceMode("Out3");
             string was = "ts_" + m.Site + "_" + m.Side + "_" + m.Speaker; // the menu item of the output's speaker
             byte speaker = m.Speaker;
-            Hlpf hp = (Hlpf)Mess.HpList["Out3"].Hlpf.Clone(), lp = (Hlpf)Mess.LpList["Out3"].Hlpf.Clone();
-            float gain = Mess.GainList["Out3"].Gain.Value;
+            Action putBack = Keep("Out3");
             Action<LevelBar, string> pickOn = (bar, item) => Ui(() =>
             {
                 Call(fa, "level_DownClick", bar, EventArgs.Empty);
@@ -365,13 +369,11 @@ namespace AppClient.Tests
 
             pick(was);
             Assert.Equal(speaker, DeviceMode("Out3").Speaker);
-            PutBack("Out3", hp, lp, gain);
+            putBack();
 
             // With no subwoofer output left the master falls back to Main and stays there.
             LevelBar ms = Get<LevelBar>(fa, "MainSub"), out4 = Bar("Out4"), out5 = Bar("Out5");
-            Hlpf hp4 = (Hlpf)Mess.HpList["Out4"].Hlpf.Clone(), lp4 = (Hlpf)Mess.LpList["Out4"].Hlpf.Clone();
-            Hlpf hp5 = (Hlpf)Mess.HpList["Out5"].Hlpf.Clone(), lp5 = (Hlpf)Mess.LpList["Out5"].Hlpf.Clone();
-            float gain4 = Mess.GainList["Out4"].Gain.Value, gain5 = Mess.GainList["Out5"].Gain.Value;
+            Action putBack4 = Keep("Out4"), putBack5 = Keep("Out5");
             ClickPart(ms, "Title");
             Assert.Equal("Sub", ms.ChannelName);
             pickOn(out4, "ts_1_1_1");
@@ -384,8 +386,8 @@ namespace AppClient.Tests
             Assert.Equal("Sub", ms.ChannelName);
             ClickPart(ms, "Title");
             pickOn(out5, "ts_3_8_2");
-            PutBack("Out4", hp4, lp4, gain4);
-            PutBack("Out5", hp5, lp5, gain5);
+            putBack4();
+            putBack5();
             ClickPart(Bar("Out0"), "Title"); // the pick made Out3 the page's channel
             SetLock(true);
         }
