@@ -646,9 +646,8 @@ namespace AppControl
         }
         void txt_TextChanged(object sender, EventArgs e)
         {
-            // Text changes call the base size-changed handler, which raises SizeChanged on this
-            // control; the overridden OnSizeChanged, and so SetSize, is not run.
-            base.OnSizeChanged(e);
+            // Text changes in the inner text box raise TextChanged on this control.
+            base.OnTextChanged(e);
         }
         void txt_MouseWheel(object sender, MouseEventArgs e)
         {
