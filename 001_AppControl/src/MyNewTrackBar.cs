@@ -1167,7 +1167,10 @@ namespace AppControl
             if (temp_value != _value)
             {
                 // 保存新Point
-                Pstart = e.Location;
+                if (_orientation == Orientation.Horizontal)
+                    Pstart.X += (float)(_value - temp_value) * (Width - 2 * _indentWidth - _trackerSize.Width) / (_maximum - _minimum);
+                else
+                    Pstart.Y -= (float)(_value - temp_value) * (Height - 2 * _indentHeight - _trackerSize.Height) / (_maximum - _minimum);
                 OnScroll();      // 发送Scroll消息
                 OnValueChanged(_value);
             }
@@ -1618,13 +1621,13 @@ namespace AppControl
 
         private void DrawTracker(Graphics g, RectangleF trackerRect)
         {
-            // Image mode requires NormalImage, plus ActivityImage while Activity is true and
-            // EnableImage while disabled. A null image makes the Bitmap constructor throw during
-            // painting.
+            // Image mode draws NormalImage, ActivityImage while Activity is true, or EnableImage
+            // while disabled. A null image for the current state makes the Bitmap constructor throw
+            // during painting.
             if (_trackerImage)
             {
                 /// 图片滑块  Default   或者    设计时添加的
-                Bitmap bmp = new Bitmap(_normalImage);
+                Bitmap bmp;
                 if (this.Enabled)
                 {
                     if (_activity)
