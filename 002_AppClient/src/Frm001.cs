@@ -47,6 +47,7 @@ namespace AppClient
         /// other traffic.
         /// </summary>
         private bool _isRead = false;
+        private string _readKey = null;
 
         /// <summary>
         /// Rows from speakset for the current device's proid. A load uses them to look up the
@@ -74,7 +75,7 @@ namespace AppClient
             f1a.Show();
 
             // This subscribes to a static event, so acknowledgements for every device reach this
-            // form. The handler filters by error code and by _isRead.
+            // form. The handler filters by _isRead and by the key of the device being loaded.
             DataReceive.RecAckEvents += new DataReceive.AckEvents(ReadForAck);
         }
 
@@ -230,14 +231,15 @@ namespace AppClient
                     return;
                 }
                 uint proid1 = uint.Parse(CSysMess.CurDevRow["proid"].ToString());
-                // Table 0 is saved under the proid, so an empty name means the file did not come
-                // from a save.
-                if (ds.Tables[0].TableName == "")
+                // Table 0 is saved under the proid, so a different name means the file was not
+                // saved for this model.
+                if (ds.Tables[0].TableName != proid1.ToString())
                 {
                     AppCommon.ShowTips("M0005");
                     return;
                 }
                 AppCommon.OutSetDt = ds.Tables[0];
+                _tempDic.Clear();
                 DataFrame frame = null;
                 DevMess m = CSysMess.CurDevRow["mess"] as DevMess;
                 foreach (DataRow d in AppCommon.OutSetDt.Rows)
@@ -325,6 +327,7 @@ namespace AppClient
                     AppCommon.SetBar(fm);
                     FrmBar fb = fm.Controls["FrmBar"] as FrmBar;
                     fb.Maximum = _tempDic.Count;
+                    _readKey = CSysMess.CurDevRow["guid"].ToString();
                     _isRead = true;
                     DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
                 }
@@ -494,14 +497,22 @@ namespace AppClient
             if (!this.IsHandleCreated) return;
             this.Invoke(new MethodInvoker(delegate()
             {
-                if (err != 0) return;
                 if (!_isRead) return;
+                if (key != _readKey) return;
                 Form frm = this.FindMainForm();
                 FrmMain fm = frm as FrmMain;
                 FrmBar fb = fm.Controls["FrmBar"] as FrmBar;
                 // Without an open progress bar there is nothing to advance, so the acknowledgement
                 // is dropped and the queue keeps its frames.
                 if (fb == null) return;
+                if (err != 0)
+                {
+                    _tempDic.Clear();
+                    RefreshForm();
+                    fb.Close();
+                    _isRead = false;
+                    return;
+                }
                 // When the queue is empty, the last frame has been acknowledged: the forms are
                 // refreshed, the bar is completed and closed, and load mode ends.
                 if (_tempDic.Count == 0)
