@@ -712,9 +712,14 @@ namespace AppClient
             DMess.PeqList[_chn][index].Peq.Fc = _eqc.Fc;
             DMess.PeqList[_chn][index].Peq.Q = _eqc.Q;
 
-            // Only this channel is sent here. The linked channel was already updated in memory
-            // while the value changed.
+            // This channel is sent here, and the linked channel too when left/right link is on.
             FrameBuild.BuildFrame(CSysMess.CurDevRow, DMess.PeqList[_chn][index], 0x05);
+            string _chn1 = AppCommon.FindOtherChannel(_chn);
+            if ((AppCommon.LrLink) && _chn1 != "")
+            {
+                DMess.PeqList[_chn1][index].Peq = (Peq)DMess.PeqList[_chn][index].Peq.Clone();
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, DMess.PeqList[_chn1][index], 0x05);
+            }
         }
 
         /// <summary>
