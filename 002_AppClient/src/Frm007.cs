@@ -35,7 +35,7 @@ namespace AppClient
         public Frm007()
         {
             InitializeComponent();
-            // ReadForAck does not check which device the ack came from; only _isRead gates it.
+            // ReadForAck ignores acks from other devices; _isRead also gates it.
             DataReceive.RecAckEvents += ReadForAck;
         }
 
@@ -123,6 +123,7 @@ namespace AppClient
             if (mess.Online)            //在线发送
             {
                 _isRead = true;
+                SetEnable(false);
                 // This must run before the Dequeue below, since it sizes the bar from the full
                 // count.
                 SetBar();
@@ -262,6 +263,7 @@ namespace AppClient
             if (mess.Online)              //在线发送
             {
                 _isRead = true;
+                SetEnable(false);
                 SetBar();
                 DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
             }
@@ -324,6 +326,8 @@ namespace AppClient
             // The body runs on the UI thread, so the queue and controls are touched only there.
             this.Invoke(new MethodInvoker(delegate
             {
+                if (key != CSysMess.CurDevRow["guid"].ToString())
+                    return;
                 DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
                 FrmBar frmBar = pnl.Controls["FrmBar"] as FrmBar;
                 if (_tempDic.Count == 0)
