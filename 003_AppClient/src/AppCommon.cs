@@ -489,27 +489,36 @@ namespace AppClient
             try
             {
                 string filePath = Application.StartupPath + "\\SystemSet.dat";
+                bool loaded = false;
                 if (File.Exists(filePath))
                 {
-                    // The whole file is read and deserialized as a SystemSet. Any failure is only
-                    // logged, which can leave SystemSet null.
-                    using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                    // The whole file is read and deserialized as a SystemSet. A failure is logged
+                    // and the defaults below are used instead.
+                    try
                     {
-                        byte[] bytes = new byte[fs.Length];
-                        fs.Read(bytes, 0, (int)fs.Length);
-                        fs.Close();
+                        using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                        {
+                            byte[] bytes = new byte[fs.Length];
+                            fs.Read(bytes, 0, (int)fs.Length);
+                            fs.Close();
 
-                        object item = ObjHelper.DeserializeObject(bytes);
-                        CSysMess.SystemSet = item as SystemSet;
-                        CSysMess.Port = CSysMess.SystemSet.Port;
-                        CSysMess.BaudRate = CSysMess.SystemSet.BaudRate;
-                        CSysMess.SysLang = CSysMess.SystemSet.SysLang;
+                            object item = ObjHelper.DeserializeObject(bytes);
+                            CSysMess.SystemSet = item as SystemSet;
+                            CSysMess.Port = CSysMess.SystemSet.Port;
+                            CSysMess.BaudRate = CSysMess.SystemSet.BaudRate;
+                            CSysMess.SysLang = CSysMess.SystemSet.SysLang;
+                            loaded = true;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.WriteLog(CSysMess.DBConnecting, ex);
                     }
                 }
-                else
+                if (!loaded)
                 {
-                    // When no settings file exists, defaults are built and written at once, so the
-                    // next start reads the file instead.
+                    // When no settings file exists or it cannot be read, defaults are built and
+                    // written at once, so the next start reads the file instead.
                     CSysMess.SystemSet = new SystemSet();
                     CSysMess.SystemSet.AutoScanDevice = true;
                     CSysMess.SystemSet.AutoSave = false;
@@ -728,7 +737,7 @@ namespace AppClient
             }
             arhive.OutDelayList = new ProDelay[dev.OutputNum];
             arhive.InGainList = new ProGain[dev.InputNum];
-            arhive.OutGainList = new ProGain[(dev.GainList.Keys.Count - dev.InputNum)];
+            arhive.OutGainList = new ProGain[dev.GainList.Keys.Count];
             arhive.InPeqCount = dev.InPeqCount;
             arhive.InPeqList = new ProPeq[dev.InputNum, dev.InPeqCount];
             arhive.OutPeqList = new ProPeq[dev.OutputNum, dev.OutPeqCount];
@@ -775,7 +784,7 @@ namespace AppClient
                 string schn = dev.GainList.Keys.ToArray()[i];
                 arhive.OutGainList[i] = dev.GainList[schn].Clone() as ProGain;
 
-                if (schn == "Main" || schn == "Sub")
+                if (schn == "Main" || schn == "Sub" || dev.InputNames.ContainsKey(schn))
                     continue;
 
                 arhive.OutDelayList[k] = dev.DelayList[schn].Clone() as ProDelay;
@@ -972,6 +981,8 @@ namespace AppClient
             foreach (string item in dev.GainList.Keys)
             {
                 string schn = item;
+                if (dev.InputNames.ContainsKey(schn))
+                    continue;
                 dp.OutGainList[mi] = dev.GainList[schn];
                 mi++;
             }
