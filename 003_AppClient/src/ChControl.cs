@@ -19,6 +19,7 @@ namespace AppClient
         private byte _siteX;
         private byte _speaker;
         private int _textOffset = 35;
+        private bool _showDown = true;
 
         private Font _textFont = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         private Align _textAlign = Align.Left;
@@ -90,15 +91,16 @@ namespace AppClient
 
         public bool ShowDown
         {
-            get { return btn_Down.Visible; }
+            get { return _showDown; }
             set
             {
+                _showDown = value;
                 btn_Down.Visible = value;
                 // All three image states use one picture, so the text button does not change look
                 // on hover or press.
-                btn_Text.NormalImage = btn_Down.Visible ? AppClient.Properties.Resources.down : AppClient.Properties.Resources.nodown;
-                btn_Text.HoverImage = btn_Down.Visible ? AppClient.Properties.Resources.down : AppClient.Properties.Resources.nodown;
-                btn_Text.DownImage = btn_Down.Visible ? AppClient.Properties.Resources.down : AppClient.Properties.Resources.nodown;
+                btn_Text.NormalImage = value ? AppClient.Properties.Resources.down : AppClient.Properties.Resources.nodown;
+                btn_Text.HoverImage = value ? AppClient.Properties.Resources.down : AppClient.Properties.Resources.nodown;
+                btn_Text.DownImage = value ? AppClient.Properties.Resources.down : AppClient.Properties.Resources.nodown;
             }
         }
 
