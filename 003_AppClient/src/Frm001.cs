@@ -277,10 +277,9 @@ namespace AppClient
                     return;
                 }
                 uint proIdForFile = uint.Parse(CSysMess.CurDevRow["proid"].ToString()); ;
-                // The first table is named after the product id on save; only an empty name is
-                // rejected here, so a file from another product still loads if its channel keys
-                // match.
-                if(ds.Tables[0].TableName == "")
+                // The first table is named after the product id on save; a file whose first
+                // table carries any other name is rejected here.
+                if(ds.Tables[0].TableName != proIdForFile.ToString())
                 {
                     AppCommon.ShowTips("M0005");//M:加载文档与当前产品不符
                     return;
