@@ -29,8 +29,8 @@ namespace AppClient
         {
             get { return _chn; }
             // Setting the channel redraws the page from DevMess for the new channel; the band
-            // controls are not rebuilt here.
-            set { _chn = value; RefreshForm(); }
+            // controls are rebuilt first when the band count differs.
+            set { _chn = value; InlitEqControl(); RefreshForm(); }
         }
         #endregion
         #region 构造函数
