@@ -920,13 +920,12 @@ namespace AppClient
                 if (!(c is ChControl)) continue;
 
                 ChControl ch = c as ChControl;
+                MixControl mix = pnl_Mix.Controls["mix_" + ch.Name] as MixControl;
+                mix.RouteList.Clear();
                 DataRow[] rows = AppCommon.OutSetDt.Select("chn='" + ch.Name + "'");
                 if (rows.Length == 0) continue;
                 
                 ch.OutText = rows[0]["text"].ToString();
-
-                MixControl mix = pnl_Mix.Controls["mix_" + ch.Name] as MixControl;
-                mix.RouteList.Clear();
             }
 
             //输入
