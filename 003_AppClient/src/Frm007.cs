@@ -338,6 +338,7 @@ namespace AppClient
                 // The ack event is shared by every listener, so acks are ignored unless a send
                 // started by this dialog is running.
                 if (!_isRead) return;
+                if (key != DevOperate.CSysMess.CurDevRow["guid"].ToString()) return;
 
                 DevOperate.DevMess dev = (DevOperate.CSysMess.CurDevRow["mess"] as DevOperate.DevMess);
                 FrmBar bar = (this.pnl.Controls["FrmBar"] as FrmBar);
