@@ -21,6 +21,7 @@ namespace AppClient
         /// True only while a load's frames are being sent; acks outside that window are ignored.
         /// </summary>
         private bool _isRead = false;
+        private string _loadKey = null;
         private Queue<DataFrame> _tempDic = new Queue<DataFrame>();
         private int PresetLoadNo
         {
@@ -132,12 +133,20 @@ namespace AppClient
                 return;
             this.Invoke(new MethodInvoker(() =>
             {
-                if (err != 0)
-                    return;
-                if (!_isRead)
+                if (!_isRead || key != _loadKey)
                     return;
                 DevMess AMess = CSysMess.CurDevRow["mess"] as DevMess;
                 FrmBar FB = pnl.Controls["FrmBar"] as FrmBar;
+                if (err != 0)
+                {
+                    _tempDic.Clear();
+                    AMess.PresetIndex = 0;
+                    _isRead = false;
+                    SetEnable(true);
+                    if (FB != null)
+                        FB.Close();
+                    return;
+                }
                 // Empty queue means the last frame, the load command, was acknowledged: finish the
                 // load and refresh the main window.
                 if (_tempDic.Count == 0)
@@ -210,6 +219,7 @@ namespace AppClient
             }
             // Set before the first dequeue so the total includes every frame.
             FB.Maximum = _tempDic.Count;
+            _loadKey = CSysMess.CurDevRow["guid"].ToString();
             _isRead = true;
             // Panel stays disabled until the final ack, so no second save or load can start
             // meanwhile.
