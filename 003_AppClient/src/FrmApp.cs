@@ -795,8 +795,12 @@ namespace AppClient
             btn_Bt.Selected = true;
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             //设备已经为当前模式则不进行设置
-            if (mess.Audio.InputMode.Mode == 1)  return;
-            mess.Audio.InputMode.Mode = 1;
+            uint pid = Convert.ToUInt32(CSysMess.CurDevRow["proid"]); //产品id
+            // The second source is code 1 on these products and 2 on the rest, as RefreshForm
+            // reads it.
+            uint mode = (pid == 0xFF070303 || pid == 0x30D0000 || pid == 0x30E0000 || pid == 0xFF070302) ? 1u : 2u;
+            if (mess.Audio.InputMode.Mode == mode)  return;
+            mess.Audio.InputMode.Mode = mode;
             FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.Audio, (ushort)FunCodes_Pro.ParamSet, false);
         }
 
