@@ -995,6 +995,10 @@ namespace AppClient
                             FrmBar frmBar = this.Controls["FrmBar"] as FrmBar;
                             frmBar.Maximum = this._barCount;
                         }
+                        else
+                        {
+                            this.SaveFac(this._fac, this._savePath);
+                        }
                         this._presetIndex = 2;
                         for (int i = (int)this._presetIndex; i < this._fac.Presets.Length; i++)
                         {
