@@ -231,9 +231,9 @@ namespace AppClient
                     return;
                 }
                 uint proid2 = uint.Parse(CSysMess.CurDevRow["proid"].ToString());
-                // Save names the first table after the product id. An empty name means the file
-                // did not come from this form.
-                if (ds.Tables[0].TableName == "")
+                // Save names the first table after the product id. Any other name means the file
+                // was not saved for this product.
+                if (ds.Tables[0].TableName != proid2.ToString())
                 {
                     AppCommon.ShowTips("M0005");
                     return;

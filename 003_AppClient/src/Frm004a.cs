@@ -531,9 +531,9 @@ namespace AppClient
 
                 uint newProid = uint.Parse(CSysMess.CurDevRow["proid"].ToString());
 
-                // A table with no name cannot have come from btn_Save, which always names the
-                // table after the product id.
-                if (ds.Tables[0].TableName == "")
+                // btn_Save always names the table after the product id, so any other name means
+                // the file was not saved for this product.
+                if (ds.Tables[0].TableName != newProid.ToString())
                 { AppCommon.ShowTips("M0005"); return; }
 
                 // Replaces the shared output map before the channels are applied, so a failure
