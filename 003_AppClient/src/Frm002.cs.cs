@@ -524,8 +524,8 @@ namespace AppClient
         /// <summary>编辑区域bar鼠标抬起</summary>
         private void eqc_BarMouseUp(object sender, MouseEventArgs e)
         {
-            // Releasing the bar sends this band at once, so the pending timer send is stopped
-            // first to avoid sending the same band again.
+            // Releasing the bar sends this band at once, and the linked channel's too, so the
+            // pending timer send is stopped first to avoid sending the same band again.
             tm_Send.Enabled = false;
             EqControl ec = sender as EqControl;
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
@@ -535,6 +535,12 @@ namespace AppClient
             dm.PeqList[_chn][index].Peq.Fc = ec.Fc;
             dm.PeqList[_chn][index].Peq.Q = ec.Q;
             FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][index], 5, false);//Peq控制指令
+            string other = AppCommon.FindOtherChannel(this._chn);
+            if (AppCommon.LrLink && other != "")
+            {
+                dm.PeqList[other][index].Peq = (Peq)dm.PeqList[_chn][index].Peq.Clone();
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][index], 5, false);//Peq控制指令
+            }
         }
         /// <summary>编辑区域值改变</summary>
         private void eqc_ValueChanged(object sender, EventArgs e)
