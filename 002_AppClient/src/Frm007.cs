@@ -314,9 +314,6 @@ namespace AppClient
 
         private void ReadForAck(string key, uint err)       //收到响应
         {
-            // A failed ack sends nothing further, so the remaining frames stay queued.
-            if (err != DevDef.ACK_SUCCESS)
-                return;
             if (!_isRead)
                 return;
             // Invoke needs a window handle, so acks arriving before creation or after disposal are
@@ -330,6 +327,16 @@ namespace AppClient
                     return;
                 DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
                 FrmBar frmBar = pnl.Controls["FrmBar"] as FrmBar;
+                // A failed ack ends the send: the frames left are dropped and the buttons work
+                // again.
+                if (err != DevDef.ACK_SUCCESS)
+                {
+                    _tempDic.Clear();
+                    SetEnable(true);
+                    _isRead = false;
+                    frmBar.Close();
+                    return;
+                }
                 if (_tempDic.Count == 0)
                 {
                     SetEnable(true);

@@ -35,6 +35,10 @@ namespace AppClient
         /// </summary>
         private bool _isRead = false;
         /// <summary>
+        /// The guid of the device a load is sent to; acks from other devices are ignored.
+        /// </summary>
+        private string _readKey = null;
+        /// <summary>
         /// 当前通道
         /// </summary>
         private string _chn = "Out0";
@@ -286,6 +290,7 @@ namespace AppClient
                 }
                 //输出设置
                 AppCommon.OutSetDt = ds.Tables[0];
+                _tempDic.Clear();
                 DataFrame df = null;
                 DevMess dmess = CSysMess.CurDevRow["mess"] as DevMess;
                 foreach (DataRow dr in AppCommon.OutSetDt.Rows)
@@ -366,6 +371,7 @@ namespace AppClient
                     // frames the bar runs to 10 over 9 acknowledgements plus the final jump to
                     // Maximum.
                     bar.Maximum = _tempDic.Count;
+                    _readKey = CSysMess.CurDevRow["guid"].ToString();
                     _isRead = true;
                     DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
                 }
@@ -579,13 +585,21 @@ namespace AppClient
             if (!this.IsHandleCreated) return;
             this.Invoke(new MethodInvoker(delegate()
             {
-                // A failed acknowledgement stops the chain: nothing more is sent, _isRead stays
-                // true and the bar stays open.
-                if (err != 0) return;
                 if (!_isRead) return;
+                if (key != _readKey) return;
                 FrmMain main = FindMainForm() as FrmMain;
                 FrmBar bar = main.Controls["FrmBar"] as FrmBar;
                 if (bar == null) return;
+                // A failed acknowledgement ends the load: the frames left are dropped and the bar
+                // closes.
+                if (err != 0)
+                {
+                    _tempDic.Clear();
+                    RefreshForm();
+                    bar.Close();
+                    _isRead = false;
+                    return;
+                }
                 // When the queue is empty the last frame has been acknowledged: screens are
                 // refreshed, the bar is filled and closed, and later acknowledgements are ignored.
                 if (_tempDic.Count == 0)
@@ -600,8 +614,8 @@ namespace AppClient
                 else
                 {
                     bar.BarValue += 1;
-                    // The next frame goes to the queue of the device that acknowledged, identified
-                    // by key, not to the current device row.
+                    // The next frame goes to the queue of the device being loaded, which sent the
+                    // ack.
                     DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
                 }
             }

@@ -27,6 +27,10 @@ namespace AppClient
         /// false.
         /// </summary>
         private bool _isRead = false;
+        /// <summary>
+        /// The guid of the device a load is sent to; acks from other devices are ignored.
+        /// </summary>
+        private string _readKey = null;
         private string _chn = "Out0";
         /// <summary>
         /// Each entry becomes one gear menu item. Its position is stored in the item name and read
@@ -241,6 +245,7 @@ namespace AppClient
                 // The loaded tables replace the shared ones, so a later save writes these rows
                 // back out.
                 AppCommon.OutSetDt = ds.Tables[0];
+                _tempDic.Clear();
                 DataFrame Frame = null;
                 DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
 
@@ -342,6 +347,7 @@ namespace AppClient
                     // The bar maximum is the number of frames left in the queue, and each ack
                     // advances the bar by one.
                     bar.Maximum = _tempDic.Count;
+                    _readKey = CSysMess.CurDevRow["guid"].ToString();
                     _isRead = true;
                     // Sends only the first frame. The rest are sent from ReadForAck.
                     DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
@@ -561,13 +567,20 @@ namespace AppClient
             if (!this.IsHandleCreated) return;
             this.Invoke(new MethodInvoker(delegate
             {
-                // A failed ack stops the chain. The remaining frames stay queued and _isRead stays
-                // true.
-                if (err != 0) return;
                 if (!_isRead) return;
+                if (key != _readKey) return;
                 FrmMain form = FindMainForm() as FrmMain;
                 FrmBar bar = form.Controls["FrmBar"] as FrmBar;
                 if (bar == null) return;
+                // A failed ack ends the load: the frames left are dropped and the bar closes.
+                if (err != 0)
+                {
+                    _tempDic.Clear();
+                    RefreshForm();
+                    bar.Close();
+                    _isRead = false;
+                    return;
+                }
                 // An ack with the queue already empty means the last frame has been answered. The
                 // views are refreshed, the bar is filled and closed, and acks are ignored again.
                 if (_tempDic.Count == 0)

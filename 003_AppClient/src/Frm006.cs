@@ -120,12 +120,22 @@ namespace AppClient
             if(!this.IsHandleCreated) return;
             this.Invoke(new MethodInvoker(delegate
             {
-                // An ack with an error sends nothing further, so the remaining frames stay queued.
-                if(err != 0) return;
-                // Acks that arrive before this dialog starts sending are ignored.
+                // Acks that arrive before this dialog starts sending, or from another device, are
+                // ignored.
                 if(_isRead == false) return;
+                if(key != CSysMess.CurDevRow["guid"].ToString()) return;
                 FrmBar bar = pnl.Controls["FrmBar"] as FrmBar;
                 if(bar == null) return;
+                // An ack with an error ends the copy: the frames left are dropped, the bar closes
+                // and the dialog can be closed again.
+                if(err != 0)
+                {
+                    _tempDic.Clear();
+                    bar.Close();
+                    _loading = false;
+                    _isRead = false;
+                    return;
+                }
                 if(_tempDic.Count == 0)
                 {
                     // The main window is refreshed after the last ack so it shows the copied

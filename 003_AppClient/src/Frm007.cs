@@ -117,6 +117,7 @@ namespace AppClient
             if (dev.Online)
             {
                 _isRead = true;
+                SetEnable(false);
                 // This must run before the first Dequeue so that Maximum is based on the full
                 // frame count.
                 SetBar();
@@ -260,6 +261,7 @@ namespace AppClient
             if (dev.Online)
             {
                 _isRead = true;
+                SetEnable(false);
                 SetBar();
                 DevOperate.DataSend.DevFrameList[DevOperate.CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
             }
@@ -328,13 +330,6 @@ namespace AppClient
 
             this.Invoke(new MethodInvoker(delegate
             {
-                // A nonzero err sends nothing further and leaves the queue and the bar as they
-                // are.
-                if (err != 0)
-                {
-                    return;
-                }
-
                 // The ack event is shared by every listener, so acks are ignored unless a send
                 // started by this dialog is running.
                 if (!_isRead) return;
@@ -342,6 +337,17 @@ namespace AppClient
 
                 DevOperate.DevMess dev = (DevOperate.CSysMess.CurDevRow["mess"] as DevOperate.DevMess);
                 FrmBar bar = (this.pnl.Controls["FrmBar"] as FrmBar);
+
+                // A nonzero err ends the send: the frames left are dropped, the bar closes and the
+                // buttons work again.
+                if (err != 0)
+                {
+                    _tempDic.Clear();
+                    SetEnable(true);
+                    _isRead = false;
+                    bar.Close();
+                    return;
+                }
 
                 // An empty queue on an ack means the last frame was confirmed, so the main window
                 // is refreshed and the dialog closes with OK.
