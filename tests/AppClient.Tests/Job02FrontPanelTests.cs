@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using AppHelper;
 using DevOperate;
 using Xunit;
 using static AppClient.Tests.TestApp;
@@ -12,12 +14,32 @@ namespace AppClient.Tests
     public class Job02FrontPanelTests
     {
         [Fact]
-        public void StartShowsTextsFromTheDatabaseAndConnectReadsTheDevice()
+        public void StartShowsTextsFromTheDatabaseConnectsAndOutlastsAnUnreadableSettingsFile()
         {
             FrmApp app = App;
             Assert.Equal("Input Source", Get<Control>(app, "myLable1").Text);
             Assert.Equal((uint)51183616, (uint)CSysMess.CurDevRow["proid"]);
             Assert.True(Get<SelectButton>(app, "btn_AppConnect").Selected);
+
+            // At the start a settings file that cannot be read gives way to the defaults, written anew.
+            string file = Path.Combine(Application.StartupPath, "SystemSet.dat");
+            byte[] kept = File.ReadAllBytes(file);
+            SystemSet set = CSysMess.SystemSet;
+            string lang = CSysMess.SysLang;
+            try
+            {
+                File.WriteAllText(file, "not a settings file");
+                CSysMess.SystemSet = null;
+                AppCommon.InitiSystemSet();
+                Assert.Equal("99999999", CSysMess.SystemSet.FacUserPw);
+                Assert.IsType<SystemSet>(ObjHelper.DeserializeObject(File.ReadAllBytes(file)));
+            }
+            finally
+            {
+                File.WriteAllBytes(file, kept);
+                CSysMess.SystemSet = set;
+                CSysMess.SysLang = lang;
+            }
         }
 
         [Fact]

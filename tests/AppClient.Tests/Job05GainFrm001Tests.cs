@@ -218,7 +218,7 @@ namespace AppClient.Tests
         }
 
         [Fact]
-        public void ChannelMapSavedToAFileLoadsBackToTheDevice()
+        public void ChannelMapSavedToAFileLoadsBackToTheDeviceOfItsProductOnly()
         {
             Frm001 page = Page;
             string path = Path.Combine(Path.GetTempPath(), "job05-" + Guid.NewGuid().ToString("N"));
@@ -249,6 +249,7 @@ namespace AppClient.Tests
             }
             Drain();
             Ui(() => page.RefreshForm());
+            AnotherProductsMapIsRefused(page, path);
             File.Delete(path);
         }
     }

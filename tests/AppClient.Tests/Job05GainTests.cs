@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using AppControl;
 using DevOperate;
 using Xunit;
@@ -63,6 +64,18 @@ namespace AppClient.Tests
             string text = CloseMessage(answer: r);
             Assert.True(WaitFor(() => Open<FrmMessBox>() == null), "message box still open");
             return text;
+        }
+
+        /// <summary>The saved map file, its first table put under the other product's id, is refused by the page.</summary>
+        internal static void AnotherProductsMapIsRefused(Form page, string path)
+        {
+            string id = CSysMess.CurDevRow["proid"].ToString(), other = id == "51183616" ? "4278649602" : "51183616";
+            File.WriteAllText(path, File.ReadAllText(path).Replace(XmlConvert.EncodeLocalName(id), XmlConvert.EncodeLocalName(other)));
+            UiAsync(() => Call(page, "btn_Load_Click", page, EventArgs.Empty));
+            Answer(DialogResult.Yes);
+            ChooseFile(path);
+            Assert.Contains(Message("M0005"), Answer());
+            Assert.False(Get<bool>(page, "_isRead"));
         }
 
         internal static Gain DeviceGain(ProGain p)
@@ -463,7 +476,7 @@ namespace AppClient.Tests
         }
 
         [Fact]
-        public void ChannelMapSavedToAFileLoadsBackToTheDevice()
+        public void ChannelMapSavedToAFileLoadsBackToTheDeviceOfItsProductOnly()
         {
             Frm004 page = Page;
             string path = Path.Combine(Path.GetTempPath(), "job05-" + Guid.NewGuid().ToString("N"));
@@ -504,6 +517,7 @@ namespace AppClient.Tests
             }
             Drain();
             Ui(() => Page.RefreshForm());
+            AnotherProductsMapIsRefused(page, path);
             File.Delete(path);
         }
 

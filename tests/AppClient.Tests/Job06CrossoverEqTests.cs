@@ -163,15 +163,27 @@ namespace AppClient.Tests
             SelectChannel("Out2");
             EqControl band = Band(3);
             MyNewTrackBar bar = Get<MyNewTrackBar>(band, "tBar");
-            Ui(() =>
+            Action<int> slide = v => Ui(() =>
             {
-                bar.Value = 600;
+                bar.Value = v;
                 Call(band, "tBar_Scroll", bar, EventArgs.Empty);
                 Call(band, "tBar_MouseUp", bar, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             });
+            slide(600);
             Assert.Equal(6f, DevicePeq("Out2", 3).Gain);
             Assert.Equal(6f, Eq.MainPeqList[3].Gain);
             Assert.Equal("6.0", Get<UpDownText>(band, "upText_Gain").Lines[0]);
+
+            // Released before the delayed send, the band of the linked channel reaches the device too.
+            string other = AppCommon.FindOtherChannel("Out2");
+            Assert.NotEqual("", other);
+            AppCommon.LrLink = true;
+            try
+            {
+                slide(300);
+                Assert.Equal(3f, DevicePeq(other, 3).Gain);
+            }
+            finally { AppCommon.LrLink = false; }
         }
 
         [Fact]

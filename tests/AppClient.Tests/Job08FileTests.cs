@@ -110,6 +110,14 @@ namespace AppClient.Tests
         {
             FrmMain main = Main;
             string path = TempFile(CSysMess.CurDevRow["unit"] + "Sets");
+            // With no preset in use beyond the first two, the file is written at once.
+            string first = TempFile(CSysMess.CurDevRow["unit"] + "Sets");
+            for (int i = 2; i < 8; i++) Mess.PresetFlag[i] = 0;
+            UiAsync(() => Call(main, "btn_SaveAll_Click", main, EventArgs.Empty));
+            ChooseFile(first);
+            Assert.Contains("Saved.", CloseMessage());
+            Assert.True(File.Exists(first));
+
             DevicePreset(3, "Rock", 7);
             UiAsync(() => Call(main, "btn_SaveAll_Click", main, EventArgs.Empty));
             ChooseFile(path);
