@@ -123,7 +123,7 @@ namespace AppClient
                 IForm f = c as IForm;
                 f.InitilFrom();
             }
-            Frm001b fb = pnl_F.Controls["Frm001b"] as Frm001b; ;
+            Frm001b fb = pnl_F.Controls["Frm001b"] as Frm001b;
             Frm001a fa = pnl_F.Controls["Frm001a"] as Frm001a;
             fb.Visible = false;
             fa.Visible = true;
@@ -280,7 +280,7 @@ namespace AppClient
                     AppCommon.ShowTips("M0004");//M:数据加载失败
                     return;
                 }
-                uint proIdForFile = uint.Parse(CSysMess.CurDevRow["proid"].ToString()); ;
+                uint proIdForFile = uint.Parse(CSysMess.CurDevRow["proid"].ToString());
                 // The first table is named after the product id on save; a file whose first
                 // table carries any other name is rejected here.
                 if(ds.Tables[0].TableName != proIdForFile.ToString())

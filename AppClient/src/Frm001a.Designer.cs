@@ -52,7 +52,7 @@ namespace AppClient
             // myPanel3
             // 
             this.myPanel3.Border3DStyle = AppControl.MyPanel.BorderMode.Flat;
-            this.myPanel3.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(121)))), ((int)(((byte)(138)))), ((int)(((byte)(146))))); ;
+            this.myPanel3.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(121)))), ((int)(((byte)(138)))), ((int)(((byte)(146)))));
             this.myPanel3.Controls.Add(this.pnl_Level);
             this.myPanel3.Controls.Add(this.myPanel5);
             this.myPanel3.Dock = System.Windows.Forms.DockStyle.Left;
@@ -589,7 +589,7 @@ namespace AppClient
             // Frm001a
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(52)))), ((int)(((byte)(68))))); ;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(52)))), ((int)(((byte)(68)))));
             this.ClientSize = new System.Drawing.Size(795, 229);
             this.Controls.Add(this.myPanel3);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;

@@ -189,7 +189,7 @@ namespace AppClient
                 return;
             }
             ///读取原预设
-            AMess.Aarhive[20] = AppCommon.BuildArchive(CSysMess.CurDevRow); ;
+            AMess.Aarhive[20] = AppCommon.BuildArchive(CSysMess.CurDevRow);
             this._tempDic.Clear();
             PresetLoadNo = No;
             AMess.PresetIndex = (byte)PresetLoadNo;
