@@ -452,7 +452,7 @@ namespace AppClient
                 ProHlpf hpf = (ProHlpf)oj[0];
                 dev.HpfList[chn].Hlpf.Fc = hpf.Hlpf.Fc;
                 dev.HpfList[chn].Hlpf.Type = hpf.Hlpf.Type;
-                FrameBuild.BuildFrame(dr, dev.HpfList[chn], 5, false);
+                FrameBuild.BuildFrame(dr, dev.HpfList[chn], (ushort)FunCodes_Pro.ProjectSet, false);
             }
 
             if (dev.LpfList.ContainsKey(chn))
@@ -460,7 +460,7 @@ namespace AppClient
                 ProHlpf lpf = (ProHlpf)oj[1];
                 dev.LpfList[chn].Hlpf.Fc = lpf.Hlpf.Fc;
                 dev.LpfList[chn].Hlpf.Type = lpf.Hlpf.Type;
-                FrameBuild.BuildFrame(dr, dev.LpfList[chn], 5, false);
+                FrameBuild.BuildFrame(dr, dev.LpfList[chn], (ushort)FunCodes_Pro.ProjectSet, false);
             }
 
             ProPeq[] pe = (ProPeq[])oj[2];
@@ -473,7 +473,7 @@ namespace AppClient
                 dev.PeqList[chn][i].Peq.Q = pe[i].Peq.Q;
                 dev.PeqList[chn][i].Peq.Type = pe[i].Peq.Type;
 
-                FrameBuild.BuildFrame(dr, dev.PeqList[chn][i], 5, false);
+                FrameBuild.BuildFrame(dr, dev.PeqList[chn][i], (ushort)FunCodes_Pro.ProjectSet, false);
             }
         }
 
@@ -1532,7 +1532,7 @@ namespace AppClient
                     {
                         pre.PresetNo = Convert.ToUInt32(i);
                         pre.PresetName = new byte[1];
-                        fr = FrameBuild.BuildFrame(dr, pre, (ushort)17);
+                        fr = FrameBuild.BuildFrame(dr, pre, (ushort)FunCodes_Pro.PreName);
                         queue.Enqueue(fr);
                     }
                 }

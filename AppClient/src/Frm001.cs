@@ -219,7 +219,7 @@ namespace AppClient
             dm.Audio.InputMode.Mode = mode;
             // The frame is built with the final false argument and its result discarded, unlike
             // the load path, which queues the returned frame.
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.Audio, 0x1A, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.Audio, (ushort)FunCodes_Pro.ParamSet, false);
             if (b.Name == "btn_0")
             {
                 btn_0.BaseColor = Color.Green;
@@ -299,11 +299,11 @@ namespace AppClient
                     dmess.ChModeList[chn].ChMode.Side = byte.Parse(dr["Side"].ToString());
                     dmess.ChModeList[chn].ChMode.Site = byte.Parse(dr["Site"].ToString());
                     dmess.ChModeList[chn].ChMode.Speaker = byte.Parse(dr["Spk"].ToString());
-                    df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.ChModeList[chn], 0x1A);
+                    df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.ChModeList[chn], (ushort)FunCodes_Pro.ParamSet);
                     _tempDic.Enqueue(df);
                     //音量
                     dmess.GainList[chn].Gain.Value = -20;
-                    df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.GainList[chn], 5);
+                    df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.GainList[chn], (ushort)FunCodes_Pro.ProjectSet);
                     _tempDic.Enqueue(df);
                     
                     // Single quotes in the channel key are doubled so the DataTable filter
@@ -317,7 +317,7 @@ namespace AppClient
                         dmess.HpList[chn].Hlpf.Bypass = Convert.ToByte(hlp[0]["bypass"].ToString());
                         dmess.HpList[chn].Hlpf.Unused1 = Convert.ToByte(hlp[0]["unused1"].ToString());
                         dmess.HpList[chn].Hlpf.Unused2 = Convert.ToByte(hlp[0]["unused2"].ToString());
-                        df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.HpList[chn], 0x1A);
+                        df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.HpList[chn], (ushort)FunCodes_Pro.ParamSet);
                         _tempDic.Enqueue(df);
                     }
                     DataRow[] lhp = ds.Tables["Hlp"].Select("md='L' and chn='" + chn.Replace("'", "''") + "'");
@@ -328,7 +328,7 @@ namespace AppClient
                         dmess.LpList[chn].Hlpf.Bypass = Convert.ToByte(lhp[0]["bypass"].ToString());
                         dmess.LpList[chn].Hlpf.Unused1 = Convert.ToByte(lhp[0]["unused1"].ToString());
                         dmess.LpList[chn].Hlpf.Unused2 = Convert.ToByte(lhp[0]["unused2"].ToString());
-                        df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.LpList[chn], 0x1A);
+                        df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.LpList[chn], (ushort)FunCodes_Pro.ParamSet);
                         _tempDic.Enqueue(df);
                     }
                 }
@@ -340,7 +340,7 @@ namespace AppClient
                     dmess.ChModeList[chn].ChMode.Side = byte.Parse(dr["Side"].ToString());
                     dmess.ChModeList[chn].ChMode.Site = byte.Parse(dr["Site"].ToString());
                     dmess.ChModeList[chn].ChMode.Speaker = byte.Parse(dr["Spk"].ToString());
-                    df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.ChModeList[chn], 0x1A);
+                    df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.ChModeList[chn], (ushort)FunCodes_Pro.ParamSet);
                     _tempDic.Enqueue(df);
                 }
                 //输出混音器设置
@@ -355,7 +355,7 @@ namespace AppClient
                     // comma-decimal locale still reads; mute is read as a byte, and phase is saved
                     // but never loaded back.
                     dmess.IOMixerList[input][key].Mixer.Gain = Single.Parse(dr["gain"].ToString(), ci);
-                    df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.IOMixerList[input][key], 0x1A);
+                    df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.IOMixerList[input][key], (ushort)FunCodes_Pro.ParamSet);
                     _tempDic.Enqueue(df);
                 }
                 //刷新输入模式输出模式界面
@@ -666,7 +666,7 @@ namespace AppClient
             if (dm.InTrim.InTrim.Select == index) return;
             dm.InTrim.InTrim.Select = (uint)index;
             lbl_Select.Text = item.Text;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.InTrim, 0x1A, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.InTrim, (ushort)FunCodes_Pro.ParamSet, false);
         }
 
 #endregion 

@@ -246,12 +246,12 @@ namespace AppClient
                 mess.GainList[ctrl.ChannelName].Gain.Value = ctrl.Value;
                 // Output entries always go with 5 and McuGainList entries with 26. Keep each list
                 // paired with its own code.
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[ctrl.ChannelName], (ushort)5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[ctrl.ChannelName], (ushort)FunCodes_Pro.ProjectSet, false);
             }
             else
             {
                 mess.McuGainList[ctrl.ChannelName].Gain.Value = ctrl.Value;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.McuGainList[ctrl.ChannelName], (ushort)26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.McuGainList[ctrl.ChannelName], (ushort)FunCodes_Pro.ParamSet, false);
             }
         }
 
@@ -263,7 +263,7 @@ namespace AppClient
             if (ctrl.ChannelName.Contains("Out"))
             {
                 mess.GainList[ctrl.ChannelName].Gain.Phase = ctrl.PhaseValue;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[ctrl.ChannelName], (ushort)5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[ctrl.ChannelName], (ushort)FunCodes_Pro.ProjectSet, false);
             }
         }
 
@@ -276,14 +276,14 @@ namespace AppClient
             if (ctrl.ChannelName.Contains("Out"))
             {
                 mess.GainList[ctrl.ChannelName].Gain.Mute = ctrl.MuteValue;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[ctrl.ChannelName], (ushort)5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[ctrl.ChannelName], (ushort)FunCodes_Pro.ProjectSet, false);
             }
             else
             {
                 // The master mute always uses the "Main" entry, even while the fader shows Sub, so
                 // Main and Sub share one mute.
                 mess.McuGainList["Main"].Gain.Mute = ctrl.MuteValue;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.McuGainList["Main"], (ushort)26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.McuGainList["Main"], (ushort)FunCodes_Pro.ParamSet, false);
             }
         }
 
@@ -370,11 +370,11 @@ namespace AppClient
             DevMess mess = (DevMess)CSysMess.CurDevRow["mess"];
             if (tm_Send.Channel.Contains("Out"))
             {
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[tm_Send.Channel], (ushort)5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[tm_Send.Channel], (ushort)FunCodes_Pro.ProjectSet, false);
             }
             else
             {
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.McuGainList[tm_Send.Channel], (ushort)26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.McuGainList[tm_Send.Channel], (ushort)FunCodes_Pro.ParamSet, false);
             }
             tm_Send.Enabled = false;
         }

@@ -552,7 +552,7 @@ namespace AppClient
                 }
 
                 //保存到数据库..
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
             }
             else
             {
@@ -585,7 +585,7 @@ namespace AppClient
 
                 //设置输出衰减(-20dB)..
                 mess.GainList[_currCh.Name].Gain.Value = -20f;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[_currCh.Name], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[_currCh.Name], (ushort)FunCodes_Pro.ProjectSet, false);
 
                 //设置最佳滤波器参数
                 DataRow[] rows1 = dt.Select("spk=" + _currCh.Speaker);
@@ -600,11 +600,11 @@ namespace AppClient
                 mess.LpList[_currCh.Name].Hlpf.Fc = Convert.ToUInt32(rows1[0]["lp"].ToString());
                 mess.LpList[_currCh.Name].Hlpf.Type = Convert.ToByte(rows1[0]["ls"].ToString());
 
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpList[_currCh.Name], 26, false);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpList[_currCh.Name], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
 
                 //保存到数据库..
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
 
                 // Every open channel form is pointed at the output that just changed.
                 foreach (string skey in AppCommon.OpenForm.Keys)
@@ -673,7 +673,7 @@ namespace AppClient
 
 
                 //保存到数据库..
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
             }
             else
             {
@@ -698,7 +698,7 @@ namespace AppClient
                 rows[0]["text"] = AppCommon.SetOutName(_currCh.SiteY, _currCh.SideX, _currCh.Speaker);
                 _currCh.OutText = rows[0]["text"].ToString();
 
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
 
                 //先归0路由...
                 foreach (uint skey in mess.IOMixerList.Keys)
@@ -713,7 +713,7 @@ namespace AppClient
                         //如果没有使用过的对象就不处理..
                         if (list[key].Mixer.Mute == 1) continue;
                         list[key].Mixer.Mute = 1;
-                        FrameBuild.BuildFrame(CSysMess.CurDevRow, list[key], 26, false);
+                        FrameBuild.BuildFrame(CSysMess.CurDevRow, list[key], (ushort)FunCodes_Pro.ParamSet, false);
                     }
                 }
                 //设置通道滤波器为默认值..
@@ -726,8 +726,8 @@ namespace AppClient
                 mess.LpList[_currCh.Name].Hlpf.Type = 1;
 
 
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpList[_currCh.Name], 26, false);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpList[_currCh.Name], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
 
                 //更改滤波器状态
                 foreach (string skey in AppCommon.OpenForm.Keys)
@@ -843,7 +843,7 @@ namespace AppClient
             {
                 string lkey = dlkey;
                 list[lkey].Mixer.Gain = (float)Math.Round(gain_db, 1);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, list[lkey], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, list[lkey], (ushort)FunCodes_Pro.ParamSet, false);
             }
         }
 
@@ -871,7 +871,7 @@ namespace AppClient
             //关闭路由..
             list[mix.CurrKey].Mixer.Mute = 1;
             list[mix.CurrKey].Mixer.Gain = 0;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, list[mix.CurrKey], 26, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, list[mix.CurrKey], (ushort)FunCodes_Pro.ParamSet, false);
 
             //删除之..
             mix.RouteList.Remove(mix.CurrKey);
@@ -890,7 +890,7 @@ namespace AppClient
             {
                 string key = skey;
                 list[key].Mixer.Gain = (float)Math.Round(gain_db, 1);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, list[key], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, list[key], (ushort)FunCodes_Pro.ParamSet, false);
             }
         }
 
@@ -937,11 +937,11 @@ namespace AppClient
                     continue;
 
                 mess.TestList[key].Mixer.Mute = 1;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.TestList[key], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.TestList[key], (ushort)FunCodes_Pro.ProjectSet, false);
             }
 
             //设置测试信号..
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.TestList[chn], 5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.TestList[chn], (ushort)FunCodes_Pro.ProjectSet, false);
         }
 
         #region ILangForm 成员

@@ -356,25 +356,25 @@ namespace AppClient
             Frm005 frm005 = AppCommon.OpenForm["Frm005"] as Frm005;
             if (HorL == "H")
             {
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpList[_chn], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpList[_chn], (ushort)FunCodes_Pro.ParamSet, false);
                 if (AppCommon.LrLink && other != "")
                 {
                     // Only Type and Bypass are copied to the linked channel; its corner frequency
                     // is left as it was.
                     dm.HpList[other].Hlpf.Type = dm.HpList[_chn].Hlpf.Type;
                     dm.HpList[other].Hlpf.Bypass = dm.HpList[_chn].Hlpf.Bypass;
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpList[other], 26, false);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpList[other], (ushort)FunCodes_Pro.ParamSet, false);
                     frm005.SetOtherHlp(HorL, other);
                 }
             }
             else
             {
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpList[_chn], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpList[_chn], (ushort)FunCodes_Pro.ParamSet, false);
                 if (AppCommon.LrLink && other != "")
                 {
                     dm.LpList[other].Hlpf.Type = dm.LpList[_chn].Hlpf.Type;
                     dm.LpList[other].Hlpf.Bypass = dm.LpList[_chn].Hlpf.Bypass;
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpList[other], 26, false);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpList[other], (ushort)FunCodes_Pro.ParamSet, false);
                     frm005.SetOtherHlp(HorL, other);
                 }
             }
@@ -452,25 +452,25 @@ namespace AppClient
             string other = AppCommon.FindOtherChannel(this._chn);
             if (HorL == "H")
             {
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpList[this._chn], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpList[this._chn], (ushort)FunCodes_Pro.ParamSet, false);
                 if (AppCommon.LrLink && other != "")
                 {
                     dm.HpList[other].Hlpf.Fc = dm.HpList[this._chn].Hlpf.Fc;
                     // The linked channel's bypass is worked out again from the copied Fc, using
                     // the same 20 Hz rule.
                     dm.HpList[other].Hlpf.Bypass = dm.HpList[other].Hlpf.Fc == 20 ? (byte)1 : (byte)0;
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpList[other], 26, false);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpList[other], (ushort)FunCodes_Pro.ParamSet, false);
                     frm005.SetOtherHlp(HorL, other);
                 }
             }
             else
             {
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpList[this._chn], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpList[this._chn], (ushort)FunCodes_Pro.ParamSet, false);
                 if (AppCommon.LrLink && other != "")
                 {
                     dm.LpList[other].Hlpf.Fc = dm.LpList[this._chn].Hlpf.Fc;
                     dm.LpList[other].Hlpf.Bypass = dm.LpList[other].Hlpf.Fc == 22000 ? (byte)1 : (byte)0;
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpList[other], 26, false);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpList[other], (ushort)FunCodes_Pro.ParamSet, false);
                     frm005.SetOtherHlp(HorL, other);
                 }
             }
@@ -534,12 +534,12 @@ namespace AppClient
             dm.PeqList[_chn][index].Peq.Bypass = ec.Bypass;
             dm.PeqList[_chn][index].Peq.Fc = ec.Fc;
             dm.PeqList[_chn][index].Peq.Q = ec.Q;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][index], 5, false);//Peq控制指令
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][index], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
             string other = AppCommon.FindOtherChannel(this._chn);
             if (AppCommon.LrLink && other != "")
             {
                 dm.PeqList[other][index].Peq = (Peq)dm.PeqList[_chn][index].Peq.Clone();
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][index], 5, false);//Peq控制指令
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][index], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
             }
         }
         /// <summary>编辑区域值改变</summary>
@@ -580,12 +580,12 @@ namespace AppClient
             //更新Frm005跟Eq相关的界面值
             Frm005 frm005 = AppCommon.OpenForm["Frm005"] as Frm005;
             frm005.RefreshEq(index);
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][index], 5, false);//Peq控制指令
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][index], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
             string other = AppCommon.FindOtherChannel(this._chn);
             if (AppCommon.LrLink && other != "")
             {
                 dm.PeqList[other][index].Peq = (Peq)dm.PeqList[_chn][index].Peq.Clone();
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][index], 5, false);//Peq控制指令
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][index], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
                 frm005.SetOtherEq(index, other);
             }
             // The bypass state of the whole EQ is worked out again: it is true only if no band of
@@ -621,12 +621,12 @@ namespace AppClient
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
             // The timer's SynchronizingObject is the form, so this runs on the UI thread and reads
             // the same DevMess the event handlers write. It sends only the band stored in EqIndex.
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][tm_Send.EqIndex], 5, false);//Peq控制指令
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][tm_Send.EqIndex], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
             string other = AppCommon.FindOtherChannel(this._chn);
             if (AppCommon.LrLink && other != "")
             {
                 dm.PeqList[other][tm_Send.EqIndex].Peq = (Peq)dm.PeqList[_chn][tm_Send.EqIndex].Peq.Clone();
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][tm_Send.EqIndex], 5, false);//Peq控制指令
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][tm_Send.EqIndex], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
             }
             // The timer is turned off after one send, so it fires once per burst of edits and not
             // every 200 ms.
@@ -654,7 +654,7 @@ namespace AppClient
             for (int i = 0; i < dm.PeqList[this._chn].Length; i++)
             {
                 dm.PeqList[this._chn][i].Peq.Bypass = _eqBypass ? (byte)1 : (byte)0;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][i], 5, false);//Peq控制指令
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][i], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
                 // The linked channel gets only the Bypass value, not the band's other settings.
                 if (AppCommon.LrLink)
                 {
@@ -662,7 +662,7 @@ namespace AppClient
                     if (other != "")
                     {
                         dm.PeqList[other][i].Peq.Bypass = dm.PeqList[this._chn][i].Peq.Bypass;
-                        FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][i], 5, false);//Peq控制指令
+                        FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][i], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
                         frm005.SetOtherEq(i, other);
                     }
                 }
@@ -748,14 +748,14 @@ namespace AppClient
                 dm.PeqList[this._chn][i].Peq.Q = float.Parse(rows2[0]["defvalue"].ToString());
                 DataRow[] rows4 = dt.Select(sel + " and parmname='Type'");
                 dm.PeqList[this._chn][i].Peq.Type = Convert.ToByte(rows4[0]["defvalue"].ToString());
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][i], 5, false);//Peq控制指令
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][i], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
                 if (AppCommon.LrLink)
                 {
                     string other = AppCommon.FindOtherChannel(this._chn);
                     if (other != "")
                     {
                         dm.PeqList[other][i].Peq = (Peq)dm.PeqList[this._chn][i].Peq.Clone();
-                        FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][i], 5, false);//Peq控制指令
+                        FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][i], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
                         frm005.SetOtherEq(i, other);
                     }
                 }

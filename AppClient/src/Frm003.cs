@@ -168,7 +168,7 @@ namespace AppClient
             float ms = Math.Min(AppCommon.OtherToMs(txt.Value, _unit), _maxMs);
             float delta = ms - dm.DelayList[chn].Delay.Time;
             dm.DelayList[chn].Delay.Time = ms;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.DelayList[chn], 5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.DelayList[chn], (ushort)FunCodes_Pro.ProjectSet, false);
 
             if (!AppCommon.DelayLinkDic[chn]) return;
             foreach (string other in dm.DelayList.Keys)
@@ -176,7 +176,7 @@ namespace AppClient
                 if (other == chn || !AppCommon.DelayLinkDic.ContainsKey(other) || !AppCommon.DelayLinkDic[other]) continue;
                 float t = Math.Max(0F, Math.Min(_maxMs, dm.DelayList[other].Delay.Time + delta));
                 dm.DelayList[other].Delay.Time = t;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.DelayList[other], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.DelayList[other], (ushort)FunCodes_Pro.ProjectSet, false);
                 UpDownText ot = pnl_Chn.Controls["txt_" + other] as UpDownText;
                 if (ot != null) ot.Value = AppCommon.MsToOther(t, _unit);
             }

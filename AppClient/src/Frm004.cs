@@ -190,7 +190,7 @@ namespace AppClient
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
             uint inputCh = Convert.ToUInt32(cmb.Name.Replace("btn_", ""));
             dm.Audio.InputMode.Mode = inputCh;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.Audio, 26, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.Audio, (ushort)FunCodes_Pro.ParamSet, false);
             if (cmb.Name == "btn_0")//四通道
             {
                 btn_0.BaseColor = Color.Green;
@@ -261,10 +261,10 @@ namespace AppClient
                     dm.ChModeList[newChn].ChMode.Side = Byte.Parse(dr["Side"].ToString());
                     dm.ChModeList[newChn].ChMode.Site = Byte.Parse(dr["Site"].ToString());
                     dm.ChModeList[newChn].ChMode.Speaker = Byte.Parse(dr["Spk"].ToString());
-                    Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.ChModeList[newChn], 26);
+                    Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.ChModeList[newChn], (ushort)FunCodes_Pro.ParamSet);
                     _tempDic.Enqueue(Frame);
                     dm.GainList[newChn].Gain.Value = -20;
-                    Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.GainList[newChn], 5);
+                    Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.GainList[newChn], (ushort)FunCodes_Pro.ProjectSet);
                     _tempDic.Enqueue(Frame);
                     #endregion
 
@@ -279,7 +279,7 @@ namespace AppClient
                         dm.HpList[newChn].Hlpf.Bypass = Convert.ToByte(mdH[0]["bypass"].ToString());
                         dm.HpList[newChn].Hlpf.Unused1 = Convert.ToByte(mdH[0]["unused1"].ToString());
                         dm.HpList[newChn].Hlpf.Unused2 = Convert.ToByte(mdH[0]["unused2"].ToString());
-                        Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpList[newChn], 26);
+                        Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpList[newChn], (ushort)FunCodes_Pro.ParamSet);
                         _tempDic.Enqueue(Frame);
                     }
                     #endregion
@@ -293,7 +293,7 @@ namespace AppClient
                         dm.LpList[newChn].Hlpf.Bypass = Convert.ToByte(mdL[0]["bypass"].ToString());
                         dm.LpList[newChn].Hlpf.Unused1 = Convert.ToByte(mdL[0]["unused1"].ToString());
                         dm.LpList[newChn].Hlpf.Unused2 = Convert.ToByte(mdL[0]["unused2"].ToString());
-                        Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpList[newChn], 26);
+                        Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpList[newChn], (ushort)FunCodes_Pro.ParamSet);
                         _tempDic.Enqueue(Frame);
                     }
                     #endregion
@@ -309,7 +309,7 @@ namespace AppClient
                     dm.ChModeList[newChn].ChMode.Side = Byte.Parse(dr["Side"].ToString());
                     dm.ChModeList[newChn].ChMode.Site = Byte.Parse(dr["Site"].ToString());
                     dm.ChModeList[newChn].ChMode.Speaker = Byte.Parse(dr["Spk"].ToString());
-                    Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.ChModeList[newChn], 26);
+                    Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.ChModeList[newChn], (ushort)FunCodes_Pro.ParamSet);
                     _tempDic.Enqueue(Frame);
                     #endregion
                 }
@@ -328,7 +328,7 @@ namespace AppClient
                     Byte mute = Byte.Parse(dr["mute"].ToString());
                     dm.IOMixerList[input][newChn].Mixer.Mute = mute;
                     dm.IOMixerList[input][newChn].Mixer.Gain = float.Parse(dr["gain"].ToString(), cInfo);
-                    Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.IOMixerList[input][newChn], 26);
+                    Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.IOMixerList[input][newChn], (ushort)FunCodes_Pro.ParamSet);
                     _tempDic.Enqueue(Frame);
                 }
                 #endregion
@@ -625,7 +625,7 @@ namespace AppClient
             // Picking the gear that is already selected sends nothing.
             if (dm.InTrim.InTrim.Select == (uint)nIndex) return;
             dm.InTrim.InTrim.Select = (uint)nIndex;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.InTrim, 26, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.InTrim, (ushort)FunCodes_Pro.ParamSet, false);
         }
         #endregion
 

@@ -547,7 +547,7 @@ namespace AppClient
                 }
 
                 //通知模块
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
             }
             else
             {
@@ -582,7 +582,7 @@ namespace AppClient
                 mess.GainList[_currCh.Name].Gain.Value = -20;
                 
                 //通知模块
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[_currCh.Name], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[_currCh.Name], (ushort)FunCodes_Pro.ProjectSet, false);
 
 
                 // Reads the crossover defaults from the speakset rows that InitilFrom loaded, so
@@ -598,9 +598,9 @@ namespace AppClient
                 mess.LpList[_currCh.Name].Hlpf.Type = Convert.ToByte(rows2[0]["ls"].ToString());
 
                 // The filter frames go out before the channel mode frame.
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpList[_currCh.Name], 26, false);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpList[_currCh.Name], 26, false);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
 
 
                 foreach (string key in AppCommon.OpenForm.Keys)
@@ -663,7 +663,7 @@ namespace AppClient
                 }
 
                 //通知模块
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
             }
             else
             {
@@ -687,7 +687,7 @@ namespace AppClient
                 _currCh.OutText = rows[0]["text"].ToString();
 
 
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
 
                 // Clearing an output mutes its routes in every input mode, not only the current
                 // one. A frame is sent only for entries that were not already muted.
@@ -699,7 +699,7 @@ namespace AppClient
                         if (!key1.Contains(_currCh.Name)) continue;
                         if (list[key1].Mixer.Mute == 1) continue;
                         list[key1].Mixer.Mute = 1;
-                        FrameBuild.BuildFrame(CSysMess.CurDevRow, list[key1], 26, false);
+                        FrameBuild.BuildFrame(CSysMess.CurDevRow, list[key1], (ushort)FunCodes_Pro.ParamSet, false);
                     }
                 }
 
@@ -713,8 +713,8 @@ namespace AppClient
                 mess.LpList[_currCh.Name].Hlpf.Fc = 22000;
                 mess.LpList[_currCh.Name].Hlpf.Type = 9;
 
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpList[_currCh.Name], 26, false);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpList[_currCh.Name], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpList[_currCh.Name], (ushort)FunCodes_Pro.ParamSet, false);
                 
                 foreach (string key in AppCommon.OpenForm.Keys)
                 {
@@ -824,7 +824,7 @@ namespace AppClient
             foreach (string key in mix.RouteList.Keys)
             {
                 list[key].Mixer.Gain = (float)Math.Round(value, 1);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, list[key], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, list[key], (ushort)FunCodes_Pro.ParamSet, false);
             }
         }
         void mix_ItemMouseClick(object sender, MouseEventArgs e)
@@ -841,7 +841,7 @@ namespace AppClient
             // device stops mixing that input in.
             list[mix.CurrKey].Mixer.Mute = 1;
             list[mix.CurrKey].Mixer.Gain = 0f;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, list[mix.CurrKey], 26, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, list[mix.CurrKey], (ushort)FunCodes_Pro.ParamSet, false);
 
             mix.RouteList.Remove(mix.CurrKey);
             mix.SetRoute();
@@ -857,7 +857,7 @@ namespace AppClient
             foreach (string key in mix.RouteList.Keys)
             {
                 list[key].Mixer.Gain = (float)Math.Round(value, 1); 
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, list[key], 26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, list[key], (ushort)FunCodes_Pro.ParamSet, false);
             }
         }
         #endregion
@@ -900,10 +900,10 @@ namespace AppClient
                 if (!mess.TestList.ContainsKey(t)) continue;
                 if (mess.TestList[t].Mixer.Mute == 1) continue;
                 mess.TestList[t].Mixer.Mute = 1;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.TestList[t], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.TestList[t], (ushort)FunCodes_Pro.ProjectSet, false);
             }
 
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.TestList[s], 5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.TestList[s], (ushort)FunCodes_Pro.ProjectSet, false);
         }
         #endregion
 

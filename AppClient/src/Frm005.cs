@@ -368,7 +368,7 @@ namespace AppClient
 
             // On mouse up the band is sent at once, so the final position reaches the device even
             // if the timer has not fired yet.
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.PeqList[_chn][eqIndex], (ushort)5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.PeqList[_chn][eqIndex], (ushort)FunCodes_Pro.ProjectSet, false);
 
             Frm002 frm2 = AppCommon.OpenForm["Frm002"] as Frm002;
             frm2.SetEqcValue(Eq.CurrEqIndex);
@@ -377,7 +377,7 @@ namespace AppClient
             if (AppCommon.LrLink && otherLrout != "")
             {
                 devMess.PeqList[otherLrout][eqIndex].Peq = (Peq)devMess.PeqList[_chn][eqIndex].Peq.Clone();
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.PeqList[otherLrout][eqIndex], (ushort)5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.PeqList[otherLrout][eqIndex], (ushort)FunCodes_Pro.ProjectSet, false);
 
             }
 
@@ -391,12 +391,12 @@ namespace AppClient
             DevMess devMess = CSysMess.CurDevRow["mess"] as DevMess;
             // Sends the band currently selected in the control, not tm_Send.EqIndex. The linked
             // channel is cloned again here so it matches what is sent.
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.PeqList[_chn][Eq.CurrEqIndex], (ushort)5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.PeqList[_chn][Eq.CurrEqIndex], (ushort)FunCodes_Pro.ProjectSet, false);
             string otherLrout = AppCommon.FindOtherChannel(_chn);
             if (AppCommon.LrLink && otherLrout != "")
             {
                 devMess.PeqList[otherLrout][Eq.CurrEqIndex].Peq = (Peq)devMess.PeqList[_chn][Eq.CurrEqIndex].Peq.Clone();
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.PeqList[otherLrout][Eq.CurrEqIndex], (ushort)5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.PeqList[otherLrout][Eq.CurrEqIndex], (ushort)FunCodes_Pro.ProjectSet, false);
             }
             tm_Send.Enabled = false;
         }
@@ -479,7 +479,7 @@ namespace AppClient
             {
                 devMess.HpList[_chn].Hlpf.Fc = (uint)Eq.MainHLpList[0].Fc;
                 devMess.HpList[_chn].Hlpf.Bypass = (byte)(devMess.HpList[_chn].Hlpf.Fc == 20 ? 1 : 0);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpList[_chn], (ushort)26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpList[_chn], (ushort)FunCodes_Pro.ParamSet, false);
                 if (AppCommon.LrLink && otherLrout != "")
                 {
                     // On release only Fc and bypass are copied to the linked channel, and its type
@@ -487,7 +487,7 @@ namespace AppClient
                     // Hz rule.
                     devMess.HpList[otherLrout].Hlpf.Fc = devMess.HpList[_chn].Hlpf.Fc;
                     devMess.HpList[otherLrout].Hlpf.Bypass = (byte)(devMess.HpList[otherLrout].Hlpf.Fc == 20 ? 1 : 0);
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpList[otherLrout], (ushort)26, false);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpList[otherLrout], (ushort)FunCodes_Pro.ParamSet, false);
 
                 }
             }
@@ -495,13 +495,13 @@ namespace AppClient
             {
                 devMess.LpList[_chn].Hlpf.Fc = (uint)Eq.MainHLpList[1].Fc;
                 devMess.LpList[_chn].Hlpf.Bypass = (byte)(devMess.LpList[_chn].Hlpf.Fc == 22000 ? 1 : 0);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpList[_chn], (ushort)26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpList[_chn], (ushort)FunCodes_Pro.ParamSet, false);
                 if (AppCommon.LrLink && otherLrout != "")
                 {
                     devMess.LpList[otherLrout].Hlpf.Fc = devMess.LpList[_chn].Hlpf.Fc;
                     // Same as the high-pass case, using the 22000 Hz rule.
                     devMess.LpList[otherLrout].Hlpf.Bypass = (byte)(devMess.LpList[otherLrout].Hlpf.Fc == 22000 ? 1 : 0);
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpList[otherLrout], (ushort)26, false);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpList[otherLrout], (ushort)FunCodes_Pro.ParamSet, false);
 
                 }
             }
@@ -517,18 +517,18 @@ namespace AppClient
             string otherLrout = AppCommon.FindOtherChannel(_chn);
             if (tmHlp.HlpfType == "H")
             {
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpList[_chn], (ushort)26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpList[_chn], (ushort)FunCodes_Pro.ParamSet, false);
                 if (AppCommon.LrLink && otherLrout != "")
                 {
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpList[otherLrout], (ushort)26, false);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpList[otherLrout], (ushort)FunCodes_Pro.ParamSet, false);
                 }
             }
             else
             {
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpList[_chn], (ushort)26, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpList[_chn], (ushort)FunCodes_Pro.ParamSet, false);
                 if (AppCommon.LrLink && otherLrout != "")
                 {
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpList[otherLrout], (ushort)26, false);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpList[otherLrout], (ushort)FunCodes_Pro.ParamSet, false);
                 }
             }
             tmHlp.Enabled = false;

@@ -59,15 +59,15 @@ namespace AppClient
                 // Channels without a paired channel are skipped.
                 if(otherChn == "") continue;
                 nm.HpList[otherChn].Hlpf = (Hlpf)nm.HpList[chn].Hlpf.Clone();
-                DataFrame hlpf_frame = FrameBuild.BuildFrame(CSysMess.CurDevRow,nm.HpList[otherChn],26);
+                DataFrame hlpf_frame = FrameBuild.BuildFrame(CSysMess.CurDevRow,nm.HpList[otherChn], (ushort)FunCodes_Pro.ParamSet);
                 _tempDic.Enqueue(hlpf_frame);
                 nm.LpList[otherChn].Hlpf = (Hlpf)nm.LpList[chn].Hlpf.Clone();
-                DataFrame lhlpf_frame = FrameBuild.BuildFrame(CSysMess.CurDevRow,nm.LpList[otherChn],26);
+                DataFrame lhlpf_frame = FrameBuild.BuildFrame(CSysMess.CurDevRow,nm.LpList[otherChn], (ushort)FunCodes_Pro.ParamSet);
                 _tempDic.Enqueue(lhlpf_frame);
                 for(int k = 0;k < nm.PeqList[chn].Length;k ++)
                 {
                     nm.PeqList[otherChn][k].Peq = (Peq)nm.PeqList[chn][k].Peq.Clone();
-                    DataFrame peq_frame = FrameBuild.BuildFrame(CSysMess.CurDevRow,nm.PeqList[otherChn][k],5);
+                    DataFrame peq_frame = FrameBuild.BuildFrame(CSysMess.CurDevRow,nm.PeqList[otherChn][k], (ushort)FunCodes_Pro.ProjectSet);
                     _tempDic.Enqueue(peq_frame);
                 }
             }

@@ -85,7 +85,7 @@ namespace AppClient
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
             ProPeakDrc clip = dm.ClipList[txt.Tag.ToString()];
             clip.Threshold = txt.Value;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, clip, 5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, clip, (ushort)FunCodes_Pro.ProjectSet, false);
         }
 
         private void chk_CheckedChanged(object sender, EventArgs e)
@@ -94,7 +94,7 @@ namespace AppClient
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
             ProBypass bp = dm.ClipBypassList[chk.Tag.ToString()];
             bp.Bypass = (byte)(chk.Checked ? 1 : 0);
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, bp, 5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, bp, (ushort)FunCodes_Pro.ProjectSet, false);
         }
 
         private void btn_Close_Click(object sender, EventArgs e)

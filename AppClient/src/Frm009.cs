@@ -195,7 +195,7 @@ namespace AppClient
             AMess.PresetIndex = (byte)PresetLoadNo;
             // Parameter frames for the slot are built while PresetIndex holds the slot number; it
             // goes back to 0 after the load frame is built.
-            _tempDic = AppCommon.GetPresetParam(CSysMess.CurDevRow, 6, (byte)No);
+            _tempDic = AppCommon.GetPresetParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, (byte)No);
             
             ///载入新预设
             ProPresetLoad pre=new ProPresetLoad();

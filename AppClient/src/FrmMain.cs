@@ -602,7 +602,7 @@ namespace AppClient
                 this._stop = false;
                 AppCommon.SetBar(this);
                 ProPresetInfoGet data = new ProPresetInfoGet();
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, data, 8, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, data, (ushort)FunCodes_Pro.PresetInfoGet, false);
             }));
         }
 
@@ -633,8 +633,8 @@ namespace AppClient
                             case 0:
                                 if (this._isAddFrame)
                                 {
-                                    Queue<DataFrame> devParam = AppCommon.GetDevParam(CSysMess.CurDevRow, 6, 0, true);
-                                    this._tempDic = AppCommon.GetMcuParam(CSysMess.CurDevRow, 27);
+                                    Queue<DataFrame> devParam = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, 0, true);
+                                    this._tempDic = AppCommon.GetMcuParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ParamRead);
                                     while (devParam.Count > 0)
                                     {
                                         this._tempDic.Enqueue(devParam.Dequeue());
@@ -675,7 +675,7 @@ namespace AppClient
                                         if ((int)devMess.PresetFlag[i] == 1)
                                         {
                                             this._presetIndex = (byte)i;
-                                            this._tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 6, this._presetIndex, false);
+                                            this._tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, this._presetIndex, false);
                                             DataSend.DevFrameList[key].Enqueue(this._tempDic.Dequeue());
                                             flag2 = true;
                                             break;
@@ -828,7 +828,7 @@ namespace AppClient
                         ProPresetSave data = new ProPresetSave();
                         data.PresetNo = devMess.BootPreset;
                         data.PresetName = Encoding.GetEncoding("utf-8").GetBytes(devMess.ArchiveNames[(int)devMess.BootPreset]);
-                        FrameBuild.BuildFrame(CSysMess.CurDevRow, data, 9, false);
+                        FrameBuild.BuildFrame(CSysMess.CurDevRow, data, (ushort)FunCodes_Pro.PresetSave, false);
                     }
                 }
                 Thread.Sleep(600);
@@ -989,7 +989,7 @@ namespace AppClient
                         }
                         if (num2 > 0)
                         {
-                            this._tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 6, this._presetIndex, false);
+                            this._tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, this._presetIndex, false);
                             this._barCount = this._tempDic.Count * num2;
                             AppCommon.SetBar(this);
                             FrmBar frmBar = this.Controls["FrmBar"] as FrmBar;
@@ -1005,7 +1005,7 @@ namespace AppClient
                             if ((int)devMess.PresetFlag[i] == 1)
                             {
                                 this._presetIndex = (byte)i;
-                                this._tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 6, this._presetIndex, false);
+                                this._tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, this._presetIndex, false);
                                 this.SetEnable(false);
                                 this._readMark = 1;
                                 this._isRead = true;
@@ -1088,9 +1088,9 @@ namespace AppClient
                                                 PresetNo = (uint)this._presetIndex,
                                                 SaveFlag = 1u
                                             };
-                                            value = FrameBuild.BuildFrame(CSysMess.CurDevRow, data, 15);
+                                            value = FrameBuild.BuildFrame(CSysMess.CurDevRow, data, (ushort)FunCodes_Pro.PresetCopy);
                                             this._tempDic.Enqueue(value);
-                                            queue = AppCommon.GetDevParam(CSysMess.CurDevRow, 5, this._presetIndex, false);
+                                            queue = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectSet, this._presetIndex, false);
                                             while (queue.Count > 0)
                                             {
                                                 this._tempDic.Enqueue(queue.Dequeue());
@@ -1100,15 +1100,15 @@ namespace AppClient
                                                 PresetNo = this._presetIndex,
                                                 PresetName = Encoding.GetEncoding("utf-8").GetBytes(this._fac.PresetNames[i])
                                             };
-                                            value = FrameBuild.BuildFrame(CSysMess.CurDevRow, data2, 9);
+                                            value = FrameBuild.BuildFrame(CSysMess.CurDevRow, data2, (ushort)FunCodes_Pro.PresetSave);
                                             this._tempDic.Enqueue(value);
                                             data.SaveFlag = 2u;
-                                            value = FrameBuild.BuildFrame(CSysMess.CurDevRow, data, 15);
+                                            value = FrameBuild.BuildFrame(CSysMess.CurDevRow, data, (ushort)FunCodes_Pro.PresetCopy);
                                             this._tempDic.Enqueue(value);
                                         }
                                     }
                                     AppCommon.TbCurrMcuPreset(devMess, this._fac.McuPreset);
-                                    queue = AppCommon.GetMcuParam(CSysMess.CurDevRow, 26);
+                                    queue = AppCommon.GetMcuParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ParamSet);
                                     while (queue.Count > 0)
                                     {
                                         this._tempDic.Enqueue(queue.Dequeue());
@@ -1118,7 +1118,7 @@ namespace AppClient
                                     {
                                         LoadNo = (uint)this._presetIndex
                                     };
-                                    DataFrame value2 = FrameBuild.BuildFrame(CSysMess.CurDevRow, data3, 10);
+                                    DataFrame value2 = FrameBuild.BuildFrame(CSysMess.CurDevRow, data3, (ushort)FunCodes_Pro.PresetLoad);
                                     this._tempDic.Enqueue(value2);
                                     devMess.BootPreset = this._fac.BootPreset;
                                     AppCommon.TbCurrPreset(devMess, this._fac.Presets[(int)this._fac.BootPreset]);
@@ -1173,7 +1173,7 @@ namespace AppClient
                             DialogResult dialogResult = AppCommon.ShowYesNoQuestion("M0032");
                             if (dialogResult == DialogResult.Yes)
                             {
-                                this._tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 5, 0, false);
+                                this._tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectSet, 0, false);
                                 AppCommon.SetBar(this);
                                 FrmBar frmBar = this.Controls["FrmBar"] as FrmBar;
                                 frmBar.Maximum = this._tempDic.Count;
