@@ -41,7 +41,7 @@ namespace AppClient
         /// Frames built by a load wait here. Only one is handed to the device queue at a time, and
         /// ReadForAck sends the next one after each successful acknowledgement.
         /// </summary>
-        private Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        private Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
         /// <summary>
         /// True only while a load is sending frames. ReadForAck ignores acknowledgements for any
         /// other traffic.
@@ -239,7 +239,7 @@ namespace AppClient
                     return;
                 }
                 AppCommon.OutSetDt = ds.Tables[0];
-                _tempDic.Clear();
+                _frameQueue.Clear();
                 DataFrame frame = null;
                 DevMess m = CSysMess.CurDevRow["mess"] as DevMess;
                 foreach (DataRow d in AppCommon.OutSetDt.Rows)
@@ -250,13 +250,13 @@ namespace AppClient
                     m.ChModeList[chn].ChMode.Speaker = byte.Parse(d["Spk"].ToString());
 
                     frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, m.ChModeList[chn], (ushort)EnOrder.AUDIOMOD);
-                    _tempDic.Enqueue(frame);
+                    _frameQueue.Enqueue(frame);
 
                     // Every loaded output channel has its gain reset to -20, whatever the current
                     // gain is.
                     m.GainList[chn].Gain.Value = -20; //音量复位
                     frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, m.GainList[chn], (ushort)EnOrder.CHANEQ);
-                    _tempDic.Enqueue(frame);
+                    _frameQueue.Enqueue(frame);
 
                     // The speaker number just read from the file selects the row for the high-pass
                     // and low-pass settings.
@@ -271,9 +271,9 @@ namespace AppClient
                         m.LpfList[chn].Hlpf.Type = Convert.ToByte(rows1[0]["ls"].ToString());
 
                         frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, m.HpfList[chn], (ushort)EnOrder.CHANEQ);
-                        _tempDic.Enqueue(frame);
+                        _frameQueue.Enqueue(frame);
                         frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, m.LpfList[chn], (ushort)EnOrder.CHANEQ);
-                        _tempDic.Enqueue(frame);
+                        _frameQueue.Enqueue(frame);
                     }
                     else
                     {
@@ -287,9 +287,9 @@ namespace AppClient
                         m.LpfList[chn].Hlpf.Type = 9;
                         
                         frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, m.HpfList[chn], (ushort)EnOrder.CHANEQ);
-                        _tempDic.Enqueue(frame);
+                        _frameQueue.Enqueue(frame);
                         frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, m.LpfList[chn], (ushort)EnOrder.CHANEQ);
-                        _tempDic.Enqueue(frame);
+                        _frameQueue.Enqueue(frame);
                     }
                 }
                 AppCommon.InSetDt = ds.Tables[1];
@@ -300,7 +300,7 @@ namespace AppClient
                     m.ChModeList[chn].ChMode.Site = byte.Parse(d["Site"].ToString());
                     m.ChModeList[chn].ChMode.Speaker = byte.Parse(d["Spk"].ToString());
                     frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, m.ChModeList[chn], (ushort)EnOrder.AUDIOMOD);
-                    _tempDic.Enqueue(frame);
+                    _frameQueue.Enqueue(frame);
                 }
                 // Gains are written with the invariant culture, so they are parsed with it too.
                 // Under a comma-decimal culture, "-3.5" would otherwise fail or be misread.
@@ -313,7 +313,7 @@ namespace AppClient
                     m.IOMixerList[input][chn].Mixer.Mute = mute;
                     m.IOMixerList[input][chn].Mixer.Gain = float.Parse(d["gain"].ToString(), ci);
                     frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, m.IOMixerList[input][chn], (ushort)EnOrder.AUDIOMOD);
-                    _tempDic.Enqueue(frame);
+                    _frameQueue.Enqueue(frame);
                 }
                 AppCommon.RefreshInMode(CSysMess.CurDevRow);
                 AppCommon.RefreshOutMode(CSysMess.CurDevRow);
@@ -321,15 +321,15 @@ namespace AppClient
                 // when an acknowledgement arrives, and the bar maximum is the count before this
                 // dequeue. For example, 10 frames set Maximum to 10; the bar advances on each of
                 // the next 9 acknowledgements and is set to full on the 10th.
-                if (_tempDic.Count > 0 && m.Online)
+                if (_frameQueue.Count > 0 && m.Online)
                 {
                     FrmMain fm = this.FindMainForm() as FrmMain;
                     AppCommon.SetBar(fm);
                     FrmBar fb = fm.Controls["FrmBar"] as FrmBar;
-                    fb.Maximum = _tempDic.Count;
+                    fb.Maximum = _frameQueue.Count;
                     _readKey = CSysMess.CurDevRow["guid"].ToString();
                     _isRead = true;
-                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
                 }
                 else
                 {
@@ -507,7 +507,7 @@ namespace AppClient
                 if (fb == null) return;
                 if (err != 0)
                 {
-                    _tempDic.Clear();
+                    _frameQueue.Clear();
                     RefreshForm();
                     fb.Close();
                     _isRead = false;
@@ -515,7 +515,7 @@ namespace AppClient
                 }
                 // When the queue is empty, the last frame has been acknowledged: the forms are
                 // refreshed, the bar is completed and closed, and load mode ends.
-                if (_tempDic.Count == 0)
+                if (_frameQueue.Count == 0)
                 {
                     RefreshForm();
                     Frm003 f1 = AppCommon.OpenForm["Frm003"] as Frm003;
@@ -528,7 +528,7 @@ namespace AppClient
                 fb.BarValue += 1;
                 // The next frame goes to the queue of the device that sent the acknowledgement,
                 // identified by its key.
-                DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
             }));
         }
 

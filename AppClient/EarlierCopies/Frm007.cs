@@ -29,7 +29,7 @@ namespace AppClient
         /// Frames wait here. The first is sent from the click handler, and each further one only
         /// after a successful ack. Every button press clears the queue first.
         /// </summary>
-        private Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        private Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
         private IContainer components = null;
 
         public Frm007()
@@ -41,7 +41,7 @@ namespace AppClient
 
         private void btn_Clear_Click(object sender, EventArgs e)
         {
-            _tempDic.Clear();
+            _frameQueue.Clear();
             DataFrame dFrame = null;
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;          
             //输出
@@ -66,11 +66,11 @@ namespace AppClient
                 // Output blocks are built with code 5, and the input-mode and mixer frames below
                 // use 26.
                 dFrame = DevOperate.FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[_chn], (ushort)5);
-                _tempDic.Enqueue(dFrame);
+                _frameQueue.Enqueue(dFrame);
                 dFrame = DevOperate.FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[_chn], (ushort)5);
-                _tempDic.Enqueue(dFrame);
+                _frameQueue.Enqueue(dFrame);
                 dFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[_chn], (ushort)5);
-                _tempDic.Enqueue(dFrame);
+                _frameQueue.Enqueue(dFrame);
             }
             // This also covers filter channels absent from OutModeList. Channels present in both
             // get their HPF and LPF frames queued a second time.
@@ -84,9 +84,9 @@ namespace AppClient
                 mess.LpfList[_chn].Hlpf.Fc = 22000;
                 mess.LpfList[_chn].Hlpf.Type = 9;
                 dFrame = DevOperate.FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[_chn], (ushort)5);
-                _tempDic.Enqueue(dFrame);
+                _frameQueue.Enqueue(dFrame);
                 dFrame = DevOperate.FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[_chn], (ushort)5);
-                _tempDic.Enqueue(dFrame);
+                _frameQueue.Enqueue(dFrame);
             }
             uint pId = Convert.ToUInt32(CSysMess.CurDevRow["proid"]);
             // Input channel modes and mixer routing are reset only for this product id.
@@ -100,7 +100,7 @@ namespace AppClient
                     mess.ChModeList[_chn].ChMode.Site = 0;
                     mess.ChModeList[_chn].ChMode.Speaker = 0;
                     dFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_chn], (ushort)26);
-                    _tempDic.Enqueue(dFrame);
+                    _frameQueue.Enqueue(dFrame);
                 }
                 //混音矩阵
                 foreach (uint key in mess.IOMixerList.Keys)
@@ -114,7 +114,7 @@ namespace AppClient
                             continue;
                         dic[_chn].Mixer.Mute = 1;
                         dFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dic[_chn], (ushort)26);
-                        _tempDic.Enqueue(dFrame);
+                        _frameQueue.Enqueue(dFrame);
                     }
                 }
                 AppCommon.RefreshInMode(CSysMess.CurDevRow);
@@ -129,7 +129,7 @@ namespace AppClient
                 SetBar();
                 // Dequeue throws InvalidOperationException when no frame was queued. The rest of
                 // the queue is sent from ReadForAck.
-                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
             }
             else
             {
@@ -180,7 +180,7 @@ namespace AppClient
             string[] lpfByPass = drs[0]["defvalue"].ToString().Split(',');
             string[] lpfFc = fcRow2["defvalue"].ToString().Split(',');
             idx = 0;
-            _tempDic.Clear();            
+            _frameQueue.Clear();            
             DataFrame dFrame = null;
             // Defaults are comma lists matched to channels by position: the idx-th value goes to
             // the idx-th key in enumeration order. A list shorter than the key count throws
@@ -196,9 +196,9 @@ namespace AppClient
                 mess.LpfList[_chn].Hlpf.Bypass = Convert.ToByte(lpfByPass[idx]);
                 mess.LpfList[_chn].Hlpf.Fc = Convert.ToUInt32(lpfFc[idx]);
                 dFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[_chn], (ushort)5);
-                _tempDic.Enqueue(dFrame);
+                _frameQueue.Enqueue(dFrame);
                 dFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[_chn], (ushort)5);
-                _tempDic.Enqueue(dFrame);
+                _frameQueue.Enqueue(dFrame);
                 idx++;
             }
             idx = 0;
@@ -209,7 +209,7 @@ namespace AppClient
                 mess.OutModeList[chn].OutputMode.Side = byte.Parse(sideVal[idx]);
                 mess.OutModeList[chn].OutputMode.Speaker = byte.Parse(speakVal[idx]);
                 dFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[chn], (ushort)5);
-                _tempDic.Enqueue(dFrame);
+                _frameQueue.Enqueue(dFrame);
                 idx++;
             }
             AppCommon.RefreshOutMode(CSysMess.CurDevRow);
@@ -234,7 +234,7 @@ namespace AppClient
                     mess.ChModeList[_chn].ChMode.Site = byte.Parse(siteVal[idx]);
                     mess.ChModeList[_chn].ChMode.Speaker = byte.Parse(speakVal[idx]);
                     dFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.ChModeList[_chn], (ushort)26);
-                    _tempDic.Enqueue(dFrame);
+                    _frameQueue.Enqueue(dFrame);
                     idx++;
                 }
                 drs = dt.Select("module='IO_MIXER' and chntype='In-Out' and parmname='Mute'");
@@ -255,7 +255,7 @@ namespace AppClient
                         // is muted. Unlike Clear, every crosspoint gets a frame here.
                         dic[_chn].Mixer.Mute = Array.IndexOf(_tmute, _chn) >= 0 ? (byte)0 : (byte)1;
                         dFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dic[_chn], (ushort)26);
-                        _tempDic.Enqueue(dFrame);
+                        _frameQueue.Enqueue(dFrame);
                     }
                 }
                 AppCommon.RefreshInMode(CSysMess.CurDevRow);
@@ -265,7 +265,7 @@ namespace AppClient
                 _isRead = true;
                 SetEnable(false);
                 SetBar();
-                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
             }
             else
             {
@@ -289,7 +289,7 @@ namespace AppClient
             // This runs before the first Dequeue, so Maximum is the total minus one. With 4
             // frames, Maximum is 3 and the first three acks show 0, 1 and 2. The fourth finds the
             // queue empty and closes the dialog.
-            frmBar.Maximum = _tempDic.Count-1;
+            frmBar.Maximum = _frameQueue.Count-1;
             // A Form can be placed inside a panel only as a non-top-level control.
             frmBar.TopLevel = false;
             frmBar.FormBorderStyle = FormBorderStyle.None;
@@ -331,13 +331,13 @@ namespace AppClient
                 // again.
                 if (err != DevDef.ACK_SUCCESS)
                 {
-                    _tempDic.Clear();
+                    _frameQueue.Clear();
                     SetEnable(true);
                     _isRead = false;
                     frmBar.Close();
                     return;
                 }
-                if (_tempDic.Count == 0)
+                if (_frameQueue.Count == 0)
                 {
                     SetEnable(true);
                     _isRead = false;                    
@@ -355,10 +355,10 @@ namespace AppClient
                 }
                 else
                 {
-                    frmBar.BarValue = frmBar.Maximum - _tempDic.Count;
+                    frmBar.BarValue = frmBar.Maximum - _frameQueue.Count;
                     // The ack key selects the device's outgoing frame list, the same guid used for
                     // the first send.
-                    DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                    DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                 }
             }));
         }

@@ -29,7 +29,7 @@ namespace AppClient
         /// <summary>
         /// 临时保存协议队列
         /// </summary>
-        private Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        private Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
         /// <summary>
         /// 是否获取设备数据使用
         /// </summary>
@@ -290,7 +290,7 @@ namespace AppClient
                 }
                 //输出设置
                 AppCommon.OutSetDt = ds.Tables[0];
-                _tempDic.Clear();
+                _frameQueue.Clear();
                 DataFrame df = null;
                 DevMess dmess = CSysMess.CurDevRow["mess"] as DevMess;
                 foreach (DataRow dr in AppCommon.OutSetDt.Rows)
@@ -300,11 +300,11 @@ namespace AppClient
                     dmess.ChModeList[chn].ChMode.Site = byte.Parse(dr["Site"].ToString());
                     dmess.ChModeList[chn].ChMode.Speaker = byte.Parse(dr["Spk"].ToString());
                     df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.ChModeList[chn], (ushort)FunCodes_Pro.ParamSet);
-                    _tempDic.Enqueue(df);
+                    _frameQueue.Enqueue(df);
                     //音量
                     dmess.GainList[chn].Gain.Value = -20;
                     df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.GainList[chn], (ushort)FunCodes_Pro.ProjectSet);
-                    _tempDic.Enqueue(df);
+                    _frameQueue.Enqueue(df);
                     
                     // Single quotes in the channel key are doubled so the DataTable filter
                     // expression stays valid; the same is not done for proid, which comes from the
@@ -318,7 +318,7 @@ namespace AppClient
                         dmess.HpList[chn].Hlpf.Unused1 = Convert.ToByte(hlp[0]["unused1"].ToString());
                         dmess.HpList[chn].Hlpf.Unused2 = Convert.ToByte(hlp[0]["unused2"].ToString());
                         df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.HpList[chn], (ushort)FunCodes_Pro.ParamSet);
-                        _tempDic.Enqueue(df);
+                        _frameQueue.Enqueue(df);
                     }
                     DataRow[] lhp = ds.Tables["Hlp"].Select("md='L' and chn='" + chn.Replace("'", "''") + "'");
                     if (lhp.Length > 0)
@@ -329,7 +329,7 @@ namespace AppClient
                         dmess.LpList[chn].Hlpf.Unused1 = Convert.ToByte(lhp[0]["unused1"].ToString());
                         dmess.LpList[chn].Hlpf.Unused2 = Convert.ToByte(lhp[0]["unused2"].ToString());
                         df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.LpList[chn], (ushort)FunCodes_Pro.ParamSet);
-                        _tempDic.Enqueue(df);
+                        _frameQueue.Enqueue(df);
                     }
                 }
                 //输入设置
@@ -341,7 +341,7 @@ namespace AppClient
                     dmess.ChModeList[chn].ChMode.Site = byte.Parse(dr["Site"].ToString());
                     dmess.ChModeList[chn].ChMode.Speaker = byte.Parse(dr["Spk"].ToString());
                     df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.ChModeList[chn], (ushort)FunCodes_Pro.ParamSet);
-                    _tempDic.Enqueue(df);
+                    _frameQueue.Enqueue(df);
                 }
                 //输出混音器设置
                 CultureInfo ci = CultureInfo.InvariantCulture;
@@ -356,13 +356,13 @@ namespace AppClient
                     // but never loaded back.
                     dmess.IOMixerList[input][key].Mixer.Gain = Single.Parse(dr["gain"].ToString(), ci);
                     df = FrameBuild.BuildFrame(CSysMess.CurDevRow, dmess.IOMixerList[input][key], (ushort)FunCodes_Pro.ParamSet);
-                    _tempDic.Enqueue(df);
+                    _frameQueue.Enqueue(df);
                 }
                 //刷新输入模式输出模式界面
                 AppCommon.RefreshInMode(CSysMess.CurDevRow);
                 AppCommon.RefreshOutMode(CSysMess.CurDevRow);
                 //加载进度条指令
-                if (_tempDic.Count > 0 && dmess.Online)
+                if (_frameQueue.Count > 0 && dmess.Online)
                 {
                     FrmMain main = FindMainForm() as FrmMain;
                     AppCommon.SetBar(main);
@@ -370,10 +370,10 @@ namespace AppClient
                     // The bar maximum is the count before the first frame is taken, so with 10
                     // frames the bar runs to 10 over 9 acknowledgements plus the final jump to
                     // Maximum.
-                    bar.Maximum = _tempDic.Count;
+                    bar.Maximum = _frameQueue.Count;
                     _readKey = CSysMess.CurDevRow["guid"].ToString();
                     _isRead = true;
-                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
                 }
                 else
                 {
@@ -594,7 +594,7 @@ namespace AppClient
                 // closes.
                 if (err != 0)
                 {
-                    _tempDic.Clear();
+                    _frameQueue.Clear();
                     RefreshForm();
                     bar.Close();
                     _isRead = false;
@@ -602,7 +602,7 @@ namespace AppClient
                 }
                 // When the queue is empty the last frame has been acknowledged: screens are
                 // refreshed, the bar is filled and closed, and later acknowledgements are ignored.
-                if (_tempDic.Count == 0)
+                if (_frameQueue.Count == 0)
                 {
                     RefreshForm();
                     Frm003 f3 = AppCommon.OpenForm["Frm003"] as Frm003;
@@ -616,7 +616,7 @@ namespace AppClient
                     bar.BarValue += 1;
                     // The next frame goes to the queue of the device being loaded, which sent the
                     // ack.
-                    DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                    DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                 }
             }
           ));

@@ -21,7 +21,7 @@ namespace AppClient
         /// Frames built by a load wait here. Only the first is sent directly; each good device ack
         /// in ReadForAck sends the next, so frames go one at a time.
         /// </summary>
-        private Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        private Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
         /// <summary>
         /// True only while a loaded configuration is being sent. ReadForAck ignores acks when it is
         /// false.
@@ -245,7 +245,7 @@ namespace AppClient
                 // The loaded tables replace the shared ones, so a later save writes these rows
                 // back out.
                 AppCommon.OutSetDt = ds.Tables[0];
-                _tempDic.Clear();
+                _frameQueue.Clear();
                 DataFrame Frame = null;
                 DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
 
@@ -262,10 +262,10 @@ namespace AppClient
                     dm.ChModeList[newChn].ChMode.Site = Byte.Parse(dr["Site"].ToString());
                     dm.ChModeList[newChn].ChMode.Speaker = Byte.Parse(dr["Spk"].ToString());
                     Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.ChModeList[newChn], (ushort)FunCodes_Pro.ParamSet);
-                    _tempDic.Enqueue(Frame);
+                    _frameQueue.Enqueue(Frame);
                     dm.GainList[newChn].Gain.Value = -20;
                     Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.GainList[newChn], (ushort)FunCodes_Pro.ProjectSet);
-                    _tempDic.Enqueue(Frame);
+                    _frameQueue.Enqueue(Frame);
                     #endregion
 
                     #region 高通滤波
@@ -280,7 +280,7 @@ namespace AppClient
                         dm.HpList[newChn].Hlpf.Unused1 = Convert.ToByte(mdH[0]["unused1"].ToString());
                         dm.HpList[newChn].Hlpf.Unused2 = Convert.ToByte(mdH[0]["unused2"].ToString());
                         Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpList[newChn], (ushort)FunCodes_Pro.ParamSet);
-                        _tempDic.Enqueue(Frame);
+                        _frameQueue.Enqueue(Frame);
                     }
                     #endregion
 
@@ -294,7 +294,7 @@ namespace AppClient
                         dm.LpList[newChn].Hlpf.Unused1 = Convert.ToByte(mdL[0]["unused1"].ToString());
                         dm.LpList[newChn].Hlpf.Unused2 = Convert.ToByte(mdL[0]["unused2"].ToString());
                         Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpList[newChn], (ushort)FunCodes_Pro.ParamSet);
-                        _tempDic.Enqueue(Frame);
+                        _frameQueue.Enqueue(Frame);
                     }
                     #endregion
                 }
@@ -310,7 +310,7 @@ namespace AppClient
                     dm.ChModeList[newChn].ChMode.Site = Byte.Parse(dr["Site"].ToString());
                     dm.ChModeList[newChn].ChMode.Speaker = Byte.Parse(dr["Spk"].ToString());
                     Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.ChModeList[newChn], (ushort)FunCodes_Pro.ParamSet);
-                    _tempDic.Enqueue(Frame);
+                    _frameQueue.Enqueue(Frame);
                     #endregion
                 }
                 #endregion
@@ -329,7 +329,7 @@ namespace AppClient
                     dm.IOMixerList[input][newChn].Mixer.Mute = mute;
                     dm.IOMixerList[input][newChn].Mixer.Gain = float.Parse(dr["gain"].ToString(), cInfo);
                     Frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.IOMixerList[input][newChn], (ushort)FunCodes_Pro.ParamSet);
-                    _tempDic.Enqueue(Frame);
+                    _frameQueue.Enqueue(Frame);
                 }
                 #endregion
 
@@ -339,18 +339,18 @@ namespace AppClient
 
                 // Progress and sending happen only when frames are queued and the device is
                 // online. Otherwise the views just refresh from the updated in-memory settings.
-                if (_tempDic.Count > 0 && dm.Online)
+                if (_frameQueue.Count > 0 && dm.Online)
                 {
                     Form form = FindMainForm();//获取主窗体指引
                     AppCommon.SetBar(form as FrmMain);
                     FrmBar bar = (form as FrmMain).Controls["FrmBar"] as FrmBar;
                     // The bar maximum is the number of frames left in the queue, and each ack
                     // advances the bar by one.
-                    bar.Maximum = _tempDic.Count;
+                    bar.Maximum = _frameQueue.Count;
                     _readKey = CSysMess.CurDevRow["guid"].ToString();
                     _isRead = true;
                     // Sends only the first frame. The rest are sent from ReadForAck.
-                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
                 }
                 else
                 {
@@ -575,7 +575,7 @@ namespace AppClient
                 // A failed ack ends the load: the frames left are dropped and the bar closes.
                 if (err != 0)
                 {
-                    _tempDic.Clear();
+                    _frameQueue.Clear();
                     RefreshForm();
                     bar.Close();
                     _isRead = false;
@@ -583,7 +583,7 @@ namespace AppClient
                 }
                 // An ack with the queue already empty means the last frame has been answered. The
                 // views are refreshed, the bar is filled and closed, and acks are ignored again.
-                if (_tempDic.Count == 0)
+                if (_frameQueue.Count == 0)
                 {
                     #region 刷新数据
                     RefreshForm();
@@ -599,7 +599,7 @@ namespace AppClient
                     bar.BarValue++;//进度条
                     // Sends the next frame to the device that sent the ack, using the key from
                     // that ack.
-                    DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                    DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                 }
             }));
         }

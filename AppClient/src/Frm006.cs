@@ -11,7 +11,7 @@ namespace AppClient
 {
     public partial class Frm006:BaseForm
     {
-        Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
         bool _loading = false;
         bool _isRead = false;
         public Frm006()
@@ -60,15 +60,15 @@ namespace AppClient
                 if(otherChn == "") continue;
                 nm.HpList[otherChn].Hlpf = (Hlpf)nm.HpList[chn].Hlpf.Clone();
                 DataFrame hlpf_frame = FrameBuild.BuildFrame(CSysMess.CurDevRow,nm.HpList[otherChn], (ushort)FunCodes_Pro.ParamSet);
-                _tempDic.Enqueue(hlpf_frame);
+                _frameQueue.Enqueue(hlpf_frame);
                 nm.LpList[otherChn].Hlpf = (Hlpf)nm.LpList[chn].Hlpf.Clone();
                 DataFrame lhlpf_frame = FrameBuild.BuildFrame(CSysMess.CurDevRow,nm.LpList[otherChn], (ushort)FunCodes_Pro.ParamSet);
-                _tempDic.Enqueue(lhlpf_frame);
+                _frameQueue.Enqueue(lhlpf_frame);
                 for(int k = 0;k < nm.PeqList[chn].Length;k ++)
                 {
                     nm.PeqList[otherChn][k].Peq = (Peq)nm.PeqList[chn][k].Peq.Clone();
                     DataFrame peq_frame = FrameBuild.BuildFrame(CSysMess.CurDevRow,nm.PeqList[otherChn][k], (ushort)FunCodes_Pro.ProjectSet);
-                    _tempDic.Enqueue(peq_frame);
+                    _frameQueue.Enqueue(peq_frame);
                 }
             }
             // When offline, only the local model is changed and the queued frames are never sent.
@@ -79,7 +79,7 @@ namespace AppClient
             }
             else
             {
-                if(_tempDic.Count == 0)
+                if(_frameQueue.Count == 0)
                 {
                     DialogResult = DialogResult.OK;
                     Close();
@@ -89,7 +89,7 @@ namespace AppClient
                 didlg.ProStyle = FrmBar.Style.ProcessBar;
                 // The first frame is dequeued without a bar step, so each later ack adds one. With
                 // 5 frames the maximum is 4, and the fifth ack finds the queue empty.
-                didlg.Maximum = _tempDic.Count - 1;
+                didlg.Maximum = _frameQueue.Count - 1;
                 didlg.TopLevel = false;
                 didlg.FormBorderStyle = FormBorderStyle.None;
                 if(!(pnl.Controls.ContainsKey("FrmBar")))
@@ -105,7 +105,7 @@ namespace AppClient
                 // Only the first frame is sent here. Each later frame goes out from ReadForAck
                 // after the previous one is acknowledged, so the device receives them one at a
                 // time in queue order.
-                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
             }
         }
         private void btn_Close_Click(object sender,EventArgs e)
@@ -130,13 +130,13 @@ namespace AppClient
                 // and the dialog can be closed again.
                 if(err != 0)
                 {
-                    _tempDic.Clear();
+                    _frameQueue.Clear();
                     bar.Close();
                     _loading = false;
                     _isRead = false;
                     return;
                 }
-                if(_tempDic.Count == 0)
+                if(_frameQueue.Count == 0)
                 {
                     // The main window is refreshed after the last ack so it shows the copied
                     // settings.
@@ -151,7 +151,7 @@ namespace AppClient
                 else
                 {
                     bar.BarValue += 1;
-                    DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                    DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                 }
             }));
         }

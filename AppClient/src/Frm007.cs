@@ -15,7 +15,7 @@ namespace AppClient
         /// <summary>
         /// This holds the frames still waiting to be sent, in build order.
         /// </summary>
-        Queue<DevOperate.DataFrame> _tempDic = new Queue<DevOperate.DataFrame>();
+        Queue<DevOperate.DataFrame> _frameQueue = new Queue<DevOperate.DataFrame>();
 
         public Frm007()
         {
@@ -29,7 +29,7 @@ namespace AppClient
         {
             // Frames left over from an earlier run are dropped, so only this run's frames are
             // sent.
-            _tempDic.Clear();
+            _frameQueue.Clear();
             DevOperate.DataFrame tempFrame = null;
             DevOperate.DevMess dev = (DevOperate.CSysMess.CurDevRow["mess"] as DevOperate.DevMess);
             //高低通
@@ -47,10 +47,10 @@ namespace AppClient
                 dev.LpList[objKey].Hlpf.Type = 0x09;
 
                 tempFrame = DevOperate.FrameBuild.BuildFrame(DevOperate.CSysMess.CurDevRow, dev.HpList[objKey], SetCmd);
-                _tempDic.Enqueue(tempFrame);
+                _frameQueue.Enqueue(tempFrame);
 
                 tempFrame = DevOperate.FrameBuild.BuildFrame(DevOperate.CSysMess.CurDevRow, dev.LpList[objKey], SetCmd);
-                _tempDic.Enqueue(tempFrame);
+                _frameQueue.Enqueue(tempFrame);
             }
             //输出模式
             foreach (string key in dev.ChModeList.Keys)
@@ -74,7 +74,7 @@ namespace AppClient
                         dev.ChModeList[objKey].ChMode.Site = 0;
                         dev.ChModeList[objKey].ChMode.Speaker = 0;
                         tempFrame = DevOperate.FrameBuild.BuildFrame(DevOperate.CSysMess.CurDevRow, dev.ChModeList[objKey], SetCmd);
-                        _tempDic.Enqueue(tempFrame);
+                        _frameQueue.Enqueue(tempFrame);
                     }
                 }
                 else
@@ -89,7 +89,7 @@ namespace AppClient
                     dev.ChModeList[objKey].ChMode.Site = 0;
                     dev.ChModeList[objKey].ChMode.Speaker = 0;
                     tempFrame = DevOperate.FrameBuild.BuildFrame(DevOperate.CSysMess.CurDevRow, dev.ChModeList[objKey], SetCmd);
-                    _tempDic.Enqueue(tempFrame);
+                    _frameQueue.Enqueue(tempFrame);
                 }
             }
             //矩阵混合器
@@ -106,7 +106,7 @@ namespace AppClient
 
                     temp[objKey].Mixer.Mute = 1;
                     tempFrame = DevOperate.FrameBuild.BuildFrame(DevOperate.CSysMess.CurDevRow, temp[objKey], SetCmd);
-                    _tempDic.Enqueue(tempFrame);
+                    _frameQueue.Enqueue(tempFrame);
 
                 }
             }
@@ -124,7 +124,7 @@ namespace AppClient
                 // Only the first frame is sent here. Each later frame goes out from ReadForAck
                 // after the device acknowledges the previous one, so one frame at a time is in
                 // flight.
-                DevOperate.DataSend.DevFrameList[DevOperate.CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                DevOperate.DataSend.DevFrameList[DevOperate.CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
             }
             else
             {
@@ -186,7 +186,7 @@ namespace AppClient
 
             int m = 0;
 
-            _tempDic.Clear();
+            _frameQueue.Clear();
             DevOperate.DataFrame tempFrame = null;
             foreach (string key in dev.HpList.Keys)
             {
@@ -203,10 +203,10 @@ namespace AppClient
                 dev.LpList[objKey].Hlpf.Fc = Convert.ToUInt32(strArr9[m]);
 
                 tempFrame = DevOperate.FrameBuild.BuildFrame(DevOperate.CSysMess.CurDevRow, dev.HpList[objKey], SetCmd);
-                _tempDic.Enqueue(tempFrame);
+                _frameQueue.Enqueue(tempFrame);
 
                 tempFrame = DevOperate.FrameBuild.BuildFrame(DevOperate.CSysMess.CurDevRow, dev.LpList[objKey], SetCmd);
-                _tempDic.Enqueue(tempFrame);
+                _frameQueue.Enqueue(tempFrame);
 
                 m++;
             }
@@ -231,7 +231,7 @@ namespace AppClient
                 dev.ChModeList[objKey].ChMode.Speaker = byte.Parse(strArr13[m]);
 
                 tempFrame = DevOperate.FrameBuild.BuildFrame(DevOperate.CSysMess.CurDevRow, dev.ChModeList[objKey], SetCmd);
-                _tempDic.Enqueue(tempFrame);
+                _frameQueue.Enqueue(tempFrame);
 
                 m++;
             }
@@ -251,7 +251,7 @@ namespace AppClient
                     temp[objKey].Mixer.Mute = (index < 0) ? Convert.ToByte(1) : Convert.ToByte(0);
 
                     tempFrame = DevOperate.FrameBuild.BuildFrame(DevOperate.CSysMess.CurDevRow, temp[objKey], SetCmd);
-                    _tempDic.Enqueue(tempFrame);
+                    _frameQueue.Enqueue(tempFrame);
                 }
 
             }
@@ -263,7 +263,7 @@ namespace AppClient
                 _isRead = true;
                 SetEnable(false);
                 SetBar();
-                DevOperate.DataSend.DevFrameList[DevOperate.CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                DevOperate.DataSend.DevFrameList[DevOperate.CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
             }
             else
             {
@@ -293,7 +293,7 @@ namespace AppClient
             bar.ProStyle = FrmBar.Style.ProcessBar;
             // Maximum is one less than the count because the first frame is sent before any ack
             // arrives.
-            bar.Maximum = _tempDic.Count - 1;
+            bar.Maximum = _frameQueue.Count - 1;
 
             bar.TopLevel = false;
             bar.FormBorderStyle = FormBorderStyle.None;
@@ -342,7 +342,7 @@ namespace AppClient
                 // buttons work again.
                 if (err != 0)
                 {
-                    _tempDic.Clear();
+                    _frameQueue.Clear();
                     SetEnable(true);
                     _isRead = false;
                     bar.Close();
@@ -351,7 +351,7 @@ namespace AppClient
 
                 // An empty queue on an ack means the last frame was confirmed, so the main window
                 // is refreshed and the dialog closes with OK.
-                if (_tempDic.Count == 0)
+                if (_frameQueue.Count == 0)
                 {
                     SetEnable(true);
                     _isRead = false;
@@ -377,9 +377,9 @@ namespace AppClient
                 {
                     // With 10 queued frames, Maximum is 9 and 9 frames remain after the first
                     // send. Acks then show 0 to 8, and the tenth ack, on an empty queue, finishes.
-                    bar.BarValue = bar.Maximum - _tempDic.Count;
+                    bar.BarValue = bar.Maximum - _frameQueue.Count;
                     // The next frame goes to the device whose key came with the ack.
-                    DevOperate.DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                    DevOperate.DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                 }
             }));
         }

@@ -22,7 +22,7 @@ namespace AppClient
         /// </summary>
         private bool _isRead = false;
         private string _loadKey = null;
-        private Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        private Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
         private int PresetLoadNo
         {
             get { return _presetLoadNo; }
@@ -139,7 +139,7 @@ namespace AppClient
                 FrmBar FB = pnl.Controls["FrmBar"] as FrmBar;
                 if (err != 0)
                 {
-                    _tempDic.Clear();
+                    _frameQueue.Clear();
                     AMess.PresetIndex = 0;
                     _isRead = false;
                     SetEnable(true);
@@ -149,7 +149,7 @@ namespace AppClient
                 }
                 // Empty queue means the last frame, the load command, was acknowledged: finish the
                 // load and refresh the main window.
-                if (_tempDic.Count == 0)
+                if (_frameQueue.Count == 0)
                 {
                     AMess.PresetIndex = 0;
                     AMess.BootPreset = (uint)PresetLoadNo;
@@ -171,9 +171,9 @@ namespace AppClient
                 {
 
                         // Maximum counts every frame, so 10 frames with 7 left shows 3.
-                        FB.BarValue = FB.Maximum - _tempDic.Count;
+                        FB.BarValue = FB.Maximum - _frameQueue.Count;
                         // Frames go one per ack, to the queue of the device that sent the ack.
-                        DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                        DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                 }
                 
             }));
@@ -190,12 +190,12 @@ namespace AppClient
             }
             ///读取原预设
             AMess.Aarhive[20] = AppCommon.BuildArchive(CSysMess.CurDevRow);
-            this._tempDic.Clear();
+            this._frameQueue.Clear();
             PresetLoadNo = No;
             AMess.PresetIndex = (byte)PresetLoadNo;
             // Parameter frames for the slot are built while PresetIndex holds the slot number; it
             // goes back to 0 after the load frame is built.
-            _tempDic = AppCommon.GetPresetParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, (byte)No);
+            _frameQueue = AppCommon.GetPresetParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, (byte)No);
             
             ///载入新预设
             ProPresetLoad pre=new ProPresetLoad();
@@ -203,7 +203,7 @@ namespace AppClient
             PresetLoadNo = No;
             DataFrame df = FrameBuild.BuildFrame(CSysMess.CurDevRow, pre, (ushort)ProtocolNum.TaskPresetLoad); 
             // Load command goes last, so the device gets it after all parameter frames.
-            _tempDic.Enqueue(df);
+            _frameQueue.Enqueue(df);
             AMess.PresetIndex = 0;
             FrmBar FB = new FrmBar();
             FB.ProStyle = FrmBar.Style.ProcessBar;
@@ -218,7 +218,7 @@ namespace AppClient
                 FB.Show();
             }
             // Set before the first dequeue so the total includes every frame.
-            FB.Maximum = _tempDic.Count;
+            FB.Maximum = _frameQueue.Count;
             _loadKey = CSysMess.CurDevRow["guid"].ToString();
             _isRead = true;
             // Panel stays disabled until the final ack, so no second save or load can start
@@ -226,7 +226,7 @@ namespace AppClient
             SetEnable(false);
             // Only the first frame is sent here; each later one waits for the ack of the one
             // before.
-            DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+            DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
         }
 
 

@@ -39,7 +39,7 @@ namespace AppClient
         /// <summary>
         /// 命令帧缓存
         /// </summary>
-        private Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        private Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
 
         /// <summary>
         /// 是否已断开
@@ -321,13 +321,13 @@ namespace AppClient
                                 // The read queue is built on the first acknowledgement after the
                                 // preset-info request, and only once per read sequence. Preset
                                 // names are included here.
-                                _tempDic = GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, 0, true);
+                                _frameQueue = GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, 0, true);
                                 _isAddFrame = false;
 
                                 pBar.Value = 0;
-                                pBar.Maximum = _tempDic.Count;
+                                pBar.Maximum = _frameQueue.Count;
                             }
-                            if (_tempDic.Count == 0)
+                            if (_frameQueue.Count == 0)
                             {
                                 RefreshForm();
 
@@ -338,15 +338,15 @@ namespace AppClient
                             }
                             else
                             {
-                                pBar.Value = (pBar.Maximum - (_tempDic.Count));
+                                pBar.Value = (pBar.Maximum - (_frameQueue.Count));
                                 // Frames are sent one at a time: each acknowledgement releases the
                                 // next queued frame. The bar shows frames already handed over, so
                                 // 10 frames with 3 left gives 7.
-                                DevOperate.DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                                DevOperate.DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                             }
                             break;
                         case 1:
-                            if (_tempDic.Count == 0)
+                            if (_frameQueue.Count == 0)
                             {
                                 RefreshForm();
                                 pBar.Value = pBar.Maximum;
@@ -360,8 +360,8 @@ namespace AppClient
                             }
                             else
                             {
-                                pBar.Value = (pBar.Maximum - (_tempDic.Count));
-                                DevOperate.DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                                pBar.Value = (pBar.Maximum - (_frameQueue.Count));
+                                DevOperate.DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                             }
                             break;
                     }
@@ -831,25 +831,25 @@ namespace AppClient
             // While offline, only the local selection changes and nothing is sent.
             if (mess.Online) //连接状态操作
             {
-                _tempDic.Clear();
+                _frameQueue.Clear();
                 // This is set again inside GetDevParam. GetDevParam resets it to 0 before
                 // returning, and the line after the load frame resets it as well.
                 mess.PresetIndex = index; //会读取预设值无关的一些参数；如输入源模拟数码等
-                _tempDic = GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, index, false);
+                _frameQueue = GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, index, false);
                 ProPresetLoad presetLoad = new ProPresetLoad();
                 presetLoad.LoadNo = index;
                 DataFrame frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, presetLoad, (ushort)FunCodes_Pro.PresetLoad);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
                 mess.PresetIndex = 0;
                 //函数最后才能设置这三个标志，否则导致设备回复一帧断开一帧
                 pBar.Value = 0;
                 pBar.Visible = true;
-                pBar.Maximum = (_tempDic.Count);
+                pBar.Maximum = (_frameQueue.Count);
                 _isRead = true;
                 _readMark = 1;
                 // Only the first frame is pushed here. ReadForAck feeds the rest as each reply
                 // comes back.
-                DevOperate.DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                DevOperate.DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
             }
         }
 

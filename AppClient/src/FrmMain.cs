@@ -52,7 +52,7 @@ namespace AppClient
 
         private MyPanel pnl_Xover;
 
-        private Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        private Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
 
         private int _num = 0;
 
@@ -634,17 +634,17 @@ namespace AppClient
                                 if (this._isAddFrame)
                                 {
                                     Queue<DataFrame> devParam = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, 0, true);
-                                    this._tempDic = AppCommon.GetMcuParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ParamRead);
+                                    this._frameQueue = AppCommon.GetMcuParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ParamRead);
                                     while (devParam.Count > 0)
                                     {
-                                        this._tempDic.Enqueue(devParam.Dequeue());
+                                        this._frameQueue.Enqueue(devParam.Dequeue());
                                     }
                                     this._isAddFrame = false;
                                     frmBar.BarValue = 0;
-                                    frmBar.Maximum = this._tempDic.Count;
+                                    frmBar.Maximum = this._frameQueue.Count;
                                     this.SetEnable(false);
                                 }
-                                if (this._tempDic.Count == 0)
+                                if (this._frameQueue.Count == 0)
                                 {
                                     frmBar.BarValue = frmBar.Maximum;
                                     this.SetEnable(true);
@@ -660,12 +660,12 @@ namespace AppClient
                                 }
                                 else
                                 {
-                                    frmBar.BarValue = frmBar.Maximum - this._tempDic.Count;
-                                    DataSend.DevFrameList[key].Enqueue(this._tempDic.Dequeue());
+                                    frmBar.BarValue = frmBar.Maximum - this._frameQueue.Count;
+                                    DataSend.DevFrameList[key].Enqueue(this._frameQueue.Dequeue());
                                 }
                                 break;
                             case 1:
-                                if (this._tempDic.Count == 0)
+                                if (this._frameQueue.Count == 0)
                                 {
                                     this._fac.Presets[(int)this._presetIndex] = AppCommon.BuildArchive(CSysMess.CurDevRow);
                                     this._fac.PresetNames[(int)this._presetIndex] = devMess.ArchiveNames[(int)this._presetIndex];
@@ -675,8 +675,8 @@ namespace AppClient
                                         if ((int)devMess.PresetFlag[i] == 1)
                                         {
                                             this._presetIndex = (byte)i;
-                                            this._tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, this._presetIndex, false);
-                                            DataSend.DevFrameList[key].Enqueue(this._tempDic.Dequeue());
+                                            this._frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, this._presetIndex, false);
+                                            DataSend.DevFrameList[key].Enqueue(this._frameQueue.Dequeue());
                                             flag2 = true;
                                             break;
                                         }
@@ -697,11 +697,11 @@ namespace AppClient
                                 {
                                     this._barCount--;
                                     frmBar2.BarValue = frmBar2.Maximum - this._barCount;
-                                    DataSend.DevFrameList[key].Enqueue(this._tempDic.Dequeue());
+                                    DataSend.DevFrameList[key].Enqueue(this._frameQueue.Dequeue());
                                 }
                                 break;
                             case 2:
-                                if (this._tempDic.Count == 0)
+                                if (this._frameQueue.Count == 0)
                                 {
                                     frmBar.BarValue = frmBar.Maximum;
                                     AppCommon.TbCurrPreset(devMess, devMess.Aarhive[0]);
@@ -714,12 +714,12 @@ namespace AppClient
                                 }
                                 else
                                 {
-                                    frmBar2.BarValue = frmBar2.Maximum - this._tempDic.Count;
-                                    DataSend.DevFrameList[key].Enqueue(this._tempDic.Dequeue());
+                                    frmBar2.BarValue = frmBar2.Maximum - this._frameQueue.Count;
+                                    DataSend.DevFrameList[key].Enqueue(this._frameQueue.Dequeue());
                                 }
                                 break;
                             case 3:
-                                if (this._tempDic.Count == 0)
+                                if (this._frameQueue.Count == 0)
                                 {
                                     frmBar.BarValue = frmBar.Maximum;
                                     this.RefreshForm();
@@ -730,12 +730,12 @@ namespace AppClient
                                 }
                                 else
                                 {
-                                    frmBar2.BarValue = frmBar2.Maximum - this._tempDic.Count;
-                                    DataSend.DevFrameList[key].Enqueue(this._tempDic.Dequeue());
+                                    frmBar2.BarValue = frmBar2.Maximum - this._frameQueue.Count;
+                                    DataSend.DevFrameList[key].Enqueue(this._frameQueue.Dequeue());
                                 }
                                 break;
                             case 4:
-                                if (this._tempDic.Count == 0)
+                                if (this._frameQueue.Count == 0)
                                 {
                                     frmBar.BarValue = frmBar.Maximum;
                                     AppCommon.TbCurrPreset(devMess, this._fac.Presets[(int)devMess.BootPreset]);
@@ -748,8 +748,8 @@ namespace AppClient
                                 }
                                 else
                                 {
-                                    frmBar2.BarValue = frmBar2.Maximum - this._tempDic.Count;
-                                    DataSend.DevFrameList[key].Enqueue(this._tempDic.Dequeue());
+                                    frmBar2.BarValue = frmBar2.Maximum - this._frameQueue.Count;
+                                    DataSend.DevFrameList[key].Enqueue(this._frameQueue.Dequeue());
                                 }
                                 break;
                         }
@@ -989,8 +989,8 @@ namespace AppClient
                         }
                         if (num2 > 0)
                         {
-                            this._tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, this._presetIndex, false);
-                            this._barCount = this._tempDic.Count * num2;
+                            this._frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, this._presetIndex, false);
+                            this._barCount = this._frameQueue.Count * num2;
                             AppCommon.SetBar(this);
                             FrmBar frmBar = this.Controls["FrmBar"] as FrmBar;
                             frmBar.Maximum = this._barCount;
@@ -1005,11 +1005,11 @@ namespace AppClient
                             if ((int)devMess.PresetFlag[i] == 1)
                             {
                                 this._presetIndex = (byte)i;
-                                this._tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, this._presetIndex, false);
+                                this._frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectRead, this._presetIndex, false);
                                 this.SetEnable(false);
                                 this._readMark = 1;
                                 this._isRead = true;
-                                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(this._tempDic.Dequeue());
+                                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(this._frameQueue.Dequeue());
                                 break;
                             }
                         }
@@ -1069,7 +1069,7 @@ namespace AppClient
                             }
                             else
                             {
-                                this._tempDic.Clear();
+                                this._frameQueue.Clear();
                                 DataFrame value = null;
                                 this._presetIndex = 2;
                                 if (devMess.Online)
@@ -1089,11 +1089,11 @@ namespace AppClient
                                                 SaveFlag = 1u
                                             };
                                             value = FrameBuild.BuildFrame(CSysMess.CurDevRow, data, (ushort)FunCodes_Pro.PresetCopy);
-                                            this._tempDic.Enqueue(value);
+                                            this._frameQueue.Enqueue(value);
                                             queue = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectSet, this._presetIndex, false);
                                             while (queue.Count > 0)
                                             {
-                                                this._tempDic.Enqueue(queue.Dequeue());
+                                                this._frameQueue.Enqueue(queue.Dequeue());
                                             }
                                             ProPresetSave data2 = new ProPresetSave
                                             {
@@ -1101,17 +1101,17 @@ namespace AppClient
                                                 PresetName = Encoding.GetEncoding("utf-8").GetBytes(this._fac.PresetNames[i])
                                             };
                                             value = FrameBuild.BuildFrame(CSysMess.CurDevRow, data2, (ushort)FunCodes_Pro.PresetSave);
-                                            this._tempDic.Enqueue(value);
+                                            this._frameQueue.Enqueue(value);
                                             data.SaveFlag = 2u;
                                             value = FrameBuild.BuildFrame(CSysMess.CurDevRow, data, (ushort)FunCodes_Pro.PresetCopy);
-                                            this._tempDic.Enqueue(value);
+                                            this._frameQueue.Enqueue(value);
                                         }
                                     }
                                     AppCommon.TbCurrMcuPreset(devMess, this._fac.McuPreset);
                                     queue = AppCommon.GetMcuParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ParamSet);
                                     while (queue.Count > 0)
                                     {
-                                        this._tempDic.Enqueue(queue.Dequeue());
+                                        this._frameQueue.Enqueue(queue.Dequeue());
                                     }
                                     this._presetIndex = (byte)this._fac.BootPreset;
                                     ProPresetLoad data3 = new ProPresetLoad
@@ -1119,17 +1119,17 @@ namespace AppClient
                                         LoadNo = (uint)this._presetIndex
                                     };
                                     DataFrame value2 = FrameBuild.BuildFrame(CSysMess.CurDevRow, data3, (ushort)FunCodes_Pro.PresetLoad);
-                                    this._tempDic.Enqueue(value2);
+                                    this._frameQueue.Enqueue(value2);
                                     devMess.BootPreset = this._fac.BootPreset;
                                     AppCommon.TbCurrPreset(devMess, this._fac.Presets[(int)this._fac.BootPreset]);
                                     this.SetEnable(false);
                                     AppCommon.SetBar(this);
                                     FrmBar frmBar = this.Controls["FrmBar"] as FrmBar;
-                                    frmBar.Maximum = this._tempDic.Count;
+                                    frmBar.Maximum = this._frameQueue.Count;
                                     this._readMark = 4;
                                     this._isAddFrame = false;
                                     this._isRead = true;
-                                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(this._tempDic.Dequeue());
+                                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(this._frameQueue.Dequeue());
                                 }
                             }
                         }
@@ -1173,15 +1173,15 @@ namespace AppClient
                             DialogResult dialogResult = AppCommon.ShowYesNoQuestion("M0032");
                             if (dialogResult == DialogResult.Yes)
                             {
-                                this._tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectSet, 0, false);
+                                this._frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, (ushort)FunCodes_Pro.ProjectSet, 0, false);
                                 AppCommon.SetBar(this);
                                 FrmBar frmBar = this.Controls["FrmBar"] as FrmBar;
-                                frmBar.Maximum = this._tempDic.Count;
+                                frmBar.Maximum = this._frameQueue.Count;
                                 this._isAddFrame = false;
                                 this.SetEnable(false);
                                 this._readMark = 3;
                                 this._isRead = true;
-                                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(this._tempDic.Dequeue());
+                                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(this._frameQueue.Dequeue());
                             }
                         }
                         else
