@@ -722,56 +722,56 @@ namespace AppClient
         public static DevArchive BuildArchive(DataRow dr)
         {
             DevMess dev = dr["mess"] as DevMess;
-            DevArchive arhive = new DevArchive();
-            arhive.DevSineWave = dev.DevSineWave.Clone() as ProSineWave;
-            arhive.DevPinkNoise = dev.DevPinkNoise.Clone() as ProPinkNoise;
-            arhive.DevWhiteNoise = dev.DevWhiteNoise.Clone() as ProWhiteNoise;
-            arhive.RouteMode = dev.RouteMode.Clone() as ProRouteMode;
-            arhive.PresetIndex = dev.PresetIndex;
+            DevArchive archive = new DevArchive();
+            archive.DevSineWave = dev.DevSineWave.Clone() as ProSineWave;
+            archive.DevPinkNoise = dev.DevPinkNoise.Clone() as ProPinkNoise;
+            archive.DevWhiteNoise = dev.DevWhiteNoise.Clone() as ProWhiteNoise;
+            archive.RouteMode = dev.RouteMode.Clone() as ProRouteMode;
+            archive.PresetIndex = dev.PresetIndex;
 
             // The input delay array is created only when "In0" has a delay. Its absence means the
             // device has no input delays, so the archive field stays null.
             if (dev.DelayList.ContainsKey("In0"))
             {
-                arhive.InDelayList = new ProDelay[dev.InputNum];
+                archive.InDelayList = new ProDelay[dev.InputNum];
             }
-            arhive.OutDelayList = new ProDelay[dev.OutputNum];
-            arhive.InGainList = new ProGain[dev.InputNum];
-            arhive.OutGainList = new ProGain[dev.GainList.Keys.Count];
-            arhive.InPeqCount = dev.InPeqCount;
-            arhive.InPeqList = new ProPeq[dev.InputNum, dev.InPeqCount];
-            arhive.OutPeqList = new ProPeq[dev.OutputNum, dev.OutPeqCount];
-            arhive.NgBypassList = new ProBypass[dev.InputNum];
-            arhive.NoiseGateList = new ProNoiseGate[dev.NoiseGateList.Keys.Count];
-            arhive.ClipList = new ProPeakDrc[dev.OutputNum];
-            arhive.ClipBypassList = new ProBypass[dev.OutputNum];
+            archive.OutDelayList = new ProDelay[dev.OutputNum];
+            archive.InGainList = new ProGain[dev.InputNum];
+            archive.OutGainList = new ProGain[dev.GainList.Keys.Count];
+            archive.InPeqCount = dev.InPeqCount;
+            archive.InPeqList = new ProPeq[dev.InputNum, dev.InPeqCount];
+            archive.OutPeqList = new ProPeq[dev.OutputNum, dev.OutPeqCount];
+            archive.NgBypassList = new ProBypass[dev.InputNum];
+            archive.NoiseGateList = new ProNoiseGate[dev.NoiseGateList.Keys.Count];
+            archive.ClipList = new ProPeakDrc[dev.OutputNum];
+            archive.ClipBypassList = new ProBypass[dev.OutputNum];
             if (dev.CompList.Keys.Count > 0)
-                arhive.CompList = new ProRmsDrc[dev.CompList.Keys.Count];
-            arhive.HpfList = new ProHlpf[dev.OutputNum];
-            arhive.LpfList = new ProHlpf[dev.OutputNum];
-            arhive.InputMode = dev.InputMode.Clone() as ProInputMode;
-            arhive.OutModeList = new ProOutMode[dev.OutModeList.Keys.Count];
-            arhive.TestList = new ProMixer[dev.TestList.Keys.Count];
+                archive.CompList = new ProRmsDrc[dev.CompList.Keys.Count];
+            archive.HpfList = new ProHlpf[dev.OutputNum];
+            archive.LpfList = new ProHlpf[dev.OutputNum];
+            archive.InputMode = dev.InputMode.Clone() as ProInputMode;
+            archive.OutModeList = new ProOutMode[dev.OutModeList.Keys.Count];
+            archive.TestList = new ProMixer[dev.TestList.Keys.Count];
 
             for (int i = 0; i < dev.NoiseGateList.Keys.Count; i++)
             {
                 string schn = dev.NoiseGateList.Keys.ToArray()[i];
-                arhive.NoiseGateList[i] = dev.NoiseGateList[schn].Clone() as ProNoiseGate;
+                archive.NoiseGateList[i] = dev.NoiseGateList[schn].Clone() as ProNoiseGate;
             }
 
             for (int i = 0; i < dev.InputNames.Keys.Count; i++)
             {
                 string schn = dev.InputNames.Keys.ToArray()[i];
 
-                arhive.InGainList[i] = dev.GainList[schn].Clone() as ProGain;
+                archive.InGainList[i] = dev.GainList[schn].Clone() as ProGain;
                 if (dev.DelayList.ContainsKey(schn))
                 {
-                    arhive.InDelayList[i] = dev.DelayList[schn].Clone() as ProDelay;
+                    archive.InDelayList[i] = dev.DelayList[schn].Clone() as ProDelay;
                 }
 
                 for (int j = 0; j < dev.InPeqCount; j++)
                 {
-                    arhive.InPeqList[i, j] = dev.PeqList[schn][j].Clone() as ProPeq;
+                    archive.InPeqList[i, j] = dev.PeqList[schn][j].Clone() as ProPeq;
                 }
             }
 
@@ -782,35 +782,35 @@ namespace AppClient
             for (int i = 0; i < dev.GainList.Keys.Count; i++)
             {
                 string schn = dev.GainList.Keys.ToArray()[i];
-                arhive.OutGainList[i] = dev.GainList[schn].Clone() as ProGain;
+                archive.OutGainList[i] = dev.GainList[schn].Clone() as ProGain;
 
                 if (schn == "Main" || schn == "Sub" || dev.InputNames.ContainsKey(schn))
                     continue;
 
-                arhive.OutDelayList[k] = dev.DelayList[schn].Clone() as ProDelay;
+                archive.OutDelayList[k] = dev.DelayList[schn].Clone() as ProDelay;
 
                 if (dev.CompList.ContainsKey(schn))
                 {
-                    arhive.CompList[k] = dev.CompList[schn].Clone() as ProRmsDrc;
+                    archive.CompList[k] = dev.CompList[schn].Clone() as ProRmsDrc;
                 }
                 // HPF and LPF are archived as a pair. A channel with an HPF is expected to have an
                 // LPF as well.
                 if (dev.HpfList.ContainsKey(schn))
                 {
-                    arhive.HpfList[k] = dev.HpfList[schn].Clone() as ProHlpf;
-                    arhive.LpfList[k] = dev.LpfList[schn].Clone() as ProHlpf;
+                    archive.HpfList[k] = dev.HpfList[schn].Clone() as ProHlpf;
+                    archive.LpfList[k] = dev.LpfList[schn].Clone() as ProHlpf;
                 }
 
                 // OutModeList may have fewer items than there are outputs. Channels past its end
                 // are simply not archived.
-                if (arhive.OutModeList.Length > k)
+                if (archive.OutModeList.Length > k)
                 {
-                    arhive.OutModeList[k] = dev.OutModeList[schn].Clone() as ProOutMode;
+                    archive.OutModeList[k] = dev.OutModeList[schn].Clone() as ProOutMode;
                 }
 
                 for (int j = 0; j < dev.OutPeqCount; j++)
                 {
-                    arhive.OutPeqList[k, j] = dev.PeqList[schn][j].Clone() as ProPeq;
+                    archive.OutPeqList[k, j] = dev.PeqList[schn][j].Clone() as ProPeq;
                 }
 
                 k++;
@@ -819,10 +819,10 @@ namespace AppClient
             for (int i = 0; i < dev.TestList.Keys.Count; i++)
             {
                 string schn = dev.TestList.Keys.ToArray()[i];
-                arhive.TestList[i] = dev.TestList[schn].Clone() as ProMixer;
+                archive.TestList[i] = dev.TestList[schn].Clone() as ProMixer;
             }
 
-            return arhive;
+            return archive;
         }
 
         /// <summary>
