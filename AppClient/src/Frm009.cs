@@ -21,7 +21,7 @@ namespace AppClient
         /// True only while a load's frames are being sent; acks outside that window are ignored.
         /// </summary>
         private bool _isRead = false;
-        private string _loadKey = null;
+        private string _readKey = null;
         private Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
         private int PresetLoadNo
         {
@@ -133,7 +133,7 @@ namespace AppClient
                 return;
             this.Invoke(new MethodInvoker(() =>
             {
-                if (!_isRead || key != _loadKey)
+                if (!_isRead || key != _readKey)
                     return;
                 DevMess AMess = CSysMess.CurDevRow["mess"] as DevMess;
                 FrmBar FB = pnl.Controls["FrmBar"] as FrmBar;
@@ -219,7 +219,7 @@ namespace AppClient
             }
             // Set before the first dequeue so the total includes every frame.
             FB.Maximum = _frameQueue.Count;
-            _loadKey = CSysMess.CurDevRow["guid"].ToString();
+            _readKey = CSysMess.CurDevRow["guid"].ToString();
             _isRead = true;
             // Panel stays disabled until the final ack, so no second save or load can start
             // meanwhile.
