@@ -534,13 +534,7 @@ namespace AppClient
             dm.PeqList[_chn][index].Peq.Bypass = ec.Bypass;
             dm.PeqList[_chn][index].Peq.Fc = ec.Fc;
             dm.PeqList[_chn][index].Peq.Q = ec.Q;
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][index], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
-            string other = AppCommon.FindOtherChannel(this._chn);
-            if (AppCommon.LrLink && other != "")
-            {
-                dm.PeqList[other][index].Peq = (Peq)dm.PeqList[_chn][index].Peq.Clone();
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][index], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
-            }
+            SendBand(index);
         }
         /// <summary>编辑区域值改变</summary>
         private void eqc_ValueChanged(object sender, EventArgs e)
@@ -618,19 +612,24 @@ namespace AppClient
         /// <summary>极端发送当前变更的数据</summary>
         private void tm_Send_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
             // The timer's SynchronizingObject is the form, so this runs on the UI thread and reads
             // the same DevMess the event handlers write. It sends only the band stored in EqIndex.
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][tm_Send.EqIndex], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
-            string other = AppCommon.FindOtherChannel(this._chn);
-            if (AppCommon.LrLink && other != "")
-            {
-                dm.PeqList[other][tm_Send.EqIndex].Peq = (Peq)dm.PeqList[_chn][tm_Send.EqIndex].Peq.Clone();
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][tm_Send.EqIndex], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
-            }
+            SendBand(tm_Send.EqIndex);
             // The timer is turned off after one send, so it fires once per burst of edits and not
             // every 200 ms.
             tm_Send.Enabled = false;
+        }
+        /// <summary>Sends the band of this channel, and of the linked channel when left/right link is on.</summary>
+        private void SendBand(int index)
+        {
+            DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[this._chn][index], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
+            string other = AppCommon.FindOtherChannel(this._chn);
+            if (AppCommon.LrLink && other != "")
+            {
+                dm.PeqList[other][index].Peq = (Peq)dm.PeqList[_chn][index].Peq.Clone();
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[other][index], (ushort)FunCodes_Pro.ProjectSet, false);//Peq控制指令
+            }
         }
         #endregion
 
