@@ -961,15 +961,16 @@ namespace AppClient
                     continue;
 
                 ChControl ch = ctrl as ChControl;
-                DataRow[] rows = AppCommon.OutSetDt.Select("chn='" + ch.Name + "'");
-                if (rows.Length == 0) continue;
-                ch.OutText = rows[0]["text"].ToString();
 
                 //清空控制条..
                 MixControl route = pnl_Mix.Controls["mix_" + ch.Name] as MixControl;
                 // Mixers are emptied before the loop below adds the active routes again, so no key
                 // is added twice.
                 route.RouteList.Clear();
+
+                DataRow[] rows = AppCommon.OutSetDt.Select("chn='" + ch.Name + "'");
+                if (rows.Length == 0) continue;
+                ch.OutText = rows[0]["text"].ToString();
             }
 
             //设置输入文本..
